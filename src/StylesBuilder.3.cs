@@ -37,7 +37,7 @@ namespace CompiledAvaloniaXaml {
             new Avalonia.Styling.Setter()
             {
                 Property = global::Avalonia.Controls.Primitives.TemplatedControl.TemplateProperty, Value = new Avalonia.Markup.Xaml.Templates.ControlTemplate() {
-                    Content = Avalonia.Markup.Xaml.XamlIl.Runtime.XamlIlRuntimeHelpers.DeferredTransformationFactoryV2<global::Avalonia.Controls.IControl>(
+                    Content = Avalonia.Markup.Xaml.XamlIl.Runtime.XamlIlRuntimeHelpers.DeferredTransformationFactoryV2<global::Avalonia.Controls.Control>(
                         new System.Func<System.IServiceProvider, object>(ContentTemplateClosure.Build), @context)
                 }
             }

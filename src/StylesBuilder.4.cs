@@ -3,14 +3,13 @@ namespace CompiledAvaloniaXaml
     internal partial class StylesBuilder
     {
         /// <summary>
-        /// Calls abf, whose body is not in this file, so the content of the returned Styles depends
-        /// on that method; LoadDataValidationErrorsStyles is the path that runs the populate logic
-        /// shown here.
+        /// Fills the new Styles through PopulateDataValidationErrorsStyles, as
+        /// LoadDataValidationErrorsStyles does.
         /// </summary>
         public static global::Avalonia.Styling.Styles BuildDataValidationErrorsStyles(global::System.IServiceProvider sp)
         {
             var target = new global::Avalonia.Styling.Styles();
-            abf(sp, target);
+            PopulateDataValidationErrorsStyles(sp, target);
             return target;
         }
 
@@ -38,7 +37,7 @@ namespace CompiledAvaloniaXaml
             // The template body is not built here; the deferred factory runs
             // InlineDataValidationErrorTemplateContent.Build each time the template is applied, so
             // every control gets a fresh visual tree.
-            inlineErrorTemplate.Content = global::Avalonia.Markup.Xaml.XamlIl.Runtime.XamlIlRuntimeHelpers.DeferredTransformationFactoryV2<global::Avalonia.Controls.IControl>((global::System.Func<global::System.IServiceProvider, object>)(InlineDataValidationErrorTemplateContent.Build), __avalonia_xaml_factory_context);
+            inlineErrorTemplate.Content = global::Avalonia.Markup.Xaml.XamlIl.Runtime.XamlIlRuntimeHelpers.DeferredTransformationFactoryV2<global::Avalonia.Controls.Control>((global::System.Func<global::System.IServiceProvider, object>)(InlineDataValidationErrorTemplateContent.Build), __avalonia_xaml_factory_context);
             __avalonia_xaml_factory_context.PopParent();
             // The four template resources must be added to style.Resources before the setters
             // below run, because the StaticResource lookups at those setters resolve once, at load
@@ -48,20 +47,20 @@ namespace CompiledAvaloniaXaml
             var inlineContentTemplate = new global::Avalonia.Markup.Xaml.Templates.ControlTemplate();
             __avalonia_xaml_factory_context.PushParent(inlineContentTemplate);
             inlineContentTemplate.TargetType = typeof(global::Avalonia.Controls.DataValidationErrors);
-            inlineContentTemplate.Content = global::Avalonia.Markup.Xaml.XamlIl.Runtime.XamlIlRuntimeHelpers.DeferredTransformationFactoryV2<global::Avalonia.Controls.IControl>((global::System.Func<global::System.IServiceProvider, object>)(InlineDataValidationContentTemplateContent.Build), __avalonia_xaml_factory_context);
+            inlineContentTemplate.Content = global::Avalonia.Markup.Xaml.XamlIl.Runtime.XamlIlRuntimeHelpers.DeferredTransformationFactoryV2<global::Avalonia.Controls.Control>((global::System.Func<global::System.IServiceProvider, object>)(InlineDataValidationContentTemplateContent.Build), __avalonia_xaml_factory_context);
             __avalonia_xaml_factory_context.PopParent();
             style.Resources.Add("InlineDataValidationContentTemplate", inlineContentTemplate);
 
             var tooltipErrorTemplate = new global::Avalonia.Markup.Xaml.Templates.DataTemplate();
             __avalonia_xaml_factory_context.PushParent(tooltipErrorTemplate);
-            tooltipErrorTemplate.Content = global::Avalonia.Markup.Xaml.XamlIl.Runtime.XamlIlRuntimeHelpers.DeferredTransformationFactoryV2<global::Avalonia.Controls.IControl>((global::System.Func<global::System.IServiceProvider, object>)(TooltipDataValidationErrorTemplateContent.Build), __avalonia_xaml_factory_context);
+            tooltipErrorTemplate.Content = global::Avalonia.Markup.Xaml.XamlIl.Runtime.XamlIlRuntimeHelpers.DeferredTransformationFactoryV2<global::Avalonia.Controls.Control>((global::System.Func<global::System.IServiceProvider, object>)(TooltipDataValidationErrorTemplateContent.Build), __avalonia_xaml_factory_context);
             __avalonia_xaml_factory_context.PopParent();
             style.Resources.Add("TooltipDataValidationErrorTemplate", tooltipErrorTemplate);
 
             var tooltipContentTemplate = new global::Avalonia.Markup.Xaml.Templates.ControlTemplate();
             __avalonia_xaml_factory_context.PushParent(tooltipContentTemplate);
             tooltipContentTemplate.TargetType = typeof(global::Avalonia.Controls.DataValidationErrors);
-            tooltipContentTemplate.Content = global::Avalonia.Markup.Xaml.XamlIl.Runtime.XamlIlRuntimeHelpers.DeferredTransformationFactoryV2<global::Avalonia.Controls.IControl>((global::System.Func<global::System.IServiceProvider, object>)(TooltipDataValidationContentTemplateContent.Build), __avalonia_xaml_factory_context);
+            tooltipContentTemplate.Content = global::Avalonia.Markup.Xaml.XamlIl.Runtime.XamlIlRuntimeHelpers.DeferredTransformationFactoryV2<global::Avalonia.Controls.Control>((global::System.Func<global::System.IServiceProvider, object>)(TooltipDataValidationContentTemplateContent.Build), __avalonia_xaml_factory_context);
             __avalonia_xaml_factory_context.PopParent();
             style.Resources.Add("TooltipDataValidationContentTemplate", tooltipContentTemplate);
 
@@ -112,16 +111,6 @@ namespace CompiledAvaloniaXaml
         }
 
         /// <summary>
-        /// Delegates to abj, whose body is not in this file, to fill the new Styles.
-        /// </summary>
-        public static global::Avalonia.Styling.Styles BuildPopulatedStyles(global::System.IServiceProvider sp)
-        {
-            var target = new global::Avalonia.Styling.Styles();
-            abj(sp, target);
-            return target;
-        }
-
-        /// <summary>
         /// Unlike the Styles-based populators, target here is a single Style, and its own selector
         /// and setters are set directly.
         /// </summary>
@@ -166,7 +155,7 @@ namespace CompiledAvaloniaXaml
                 Property = global::Avalonia.Controls.Primitives.TemplatedControl.TemplateProperty,
                 Value = new global::Avalonia.Markup.Xaml.Templates.ControlTemplate()
                 {
-                    Content = global::Avalonia.Markup.Xaml.XamlIl.Runtime.XamlIlRuntimeHelpers.DeferredTransformationFactoryV2<global::Avalonia.Controls.IControl>((global::System.Func<global::System.IServiceProvider, object>)(EmbeddableControlRootTemplateContent.Build), __avalonia_xaml_factory_context)
+                    Content = global::Avalonia.Markup.Xaml.XamlIl.Runtime.XamlIlRuntimeHelpers.DeferredTransformationFactoryV2<global::Avalonia.Controls.Control>((global::System.Func<global::System.IServiceProvider, object>)(EmbeddableControlRootTemplateContent.Build), __avalonia_xaml_factory_context)
                 }
             }
             );
@@ -182,13 +171,12 @@ namespace CompiledAvaloniaXaml
         }
 
         /// <summary>
-        /// Delegates to abn, whose body is not in this file; BuildEmbeddableControlRootStyle is the
-        /// path that runs the populate logic shown here.
+        /// Returns a new Styles holding the Style that BuildEmbeddableControlRootStyle makes.
         /// </summary>
         public static global::Avalonia.Styling.Styles BuildEmbeddableControlRootStyles(global::System.IServiceProvider sp)
         {
             var target = new global::Avalonia.Styling.Styles();
-            abn(sp, target);
+            target.Add(BuildEmbeddableControlRootStyle(sp));
             return target;
         }
 
@@ -216,7 +204,7 @@ namespace CompiledAvaloniaXaml
             focusAdornerSetter.Property = global::Avalonia.Controls.Control.FocusAdornerProperty;
             var focusAdornerTemplate = new global::Avalonia.Markup.Xaml.Templates.FocusAdornerTemplate();
             __avalonia_xaml_factory_context.PushParent(focusAdornerTemplate);
-            focusAdornerTemplate.Content = global::Avalonia.Markup.Xaml.XamlIl.Runtime.XamlIlRuntimeHelpers.DeferredTransformationFactoryV2<global::Avalonia.Controls.IControl>((global::System.Func<global::System.IServiceProvider, object>)(FocusAdornerTemplateContent.Build), __avalonia_xaml_factory_context);
+            focusAdornerTemplate.Content = global::Avalonia.Markup.Xaml.XamlIl.Runtime.XamlIlRuntimeHelpers.DeferredTransformationFactoryV2<global::Avalonia.Controls.Control>((global::System.Func<global::System.IServiceProvider, object>)(FocusAdornerTemplateContent.Build), __avalonia_xaml_factory_context);
             __avalonia_xaml_factory_context.PopParent();
             // The value is a template, not a control, so each focused control builds its own
             // adorner instance from FocusAdornerTemplateContent.Build.
@@ -290,7 +278,7 @@ namespace CompiledAvaloniaXaml
             // parent; the built content is shown while dragging.
             var previewContentTemplate = new global::Avalonia.Markup.Xaml.Templates.Template();
             __avalonia_xaml_factory_context.PushParent(previewContentTemplate);
-            previewContentTemplate.Content = global::Avalonia.Markup.Xaml.XamlIl.Runtime.XamlIlRuntimeHelpers.DeferredTransformationFactoryV2<global::Avalonia.Controls.IControl>((global::System.Func<global::System.IServiceProvider, object>)(GridSplitterPreviewContentTemplateContent.Build), __avalonia_xaml_factory_context);
+            previewContentTemplate.Content = global::Avalonia.Markup.Xaml.XamlIl.Runtime.XamlIlRuntimeHelpers.DeferredTransformationFactoryV2<global::Avalonia.Controls.Control>((global::System.Func<global::System.IServiceProvider, object>)(GridSplitterPreviewContentTemplateContent.Build), __avalonia_xaml_factory_context);
             __avalonia_xaml_factory_context.PopParent();
             previewContentSetter.Value = previewContentTemplate;
             __avalonia_xaml_factory_context.PopParent();
@@ -301,7 +289,7 @@ namespace CompiledAvaloniaXaml
                 Property = global::Avalonia.Controls.Primitives.TemplatedControl.TemplateProperty,
                 Value = new global::Avalonia.Markup.Xaml.Templates.ControlTemplate()
                 {
-                    Content = global::Avalonia.Markup.Xaml.XamlIl.Runtime.XamlIlRuntimeHelpers.DeferredTransformationFactoryV2<global::Avalonia.Controls.IControl>((global::System.Func<global::System.IServiceProvider, object>)(GridSplitterTemplateContent.Build), __avalonia_xaml_factory_context)
+                    Content = global::Avalonia.Markup.Xaml.XamlIl.Runtime.XamlIlRuntimeHelpers.DeferredTransformationFactoryV2<global::Avalonia.Controls.Control>((global::System.Func<global::System.IServiceProvider, object>)(GridSplitterTemplateContent.Build), __avalonia_xaml_factory_context)
                 }
             }
             );
@@ -335,7 +323,7 @@ namespace CompiledAvaloniaXaml
                 Property = global::Avalonia.Controls.Primitives.TemplatedControl.TemplateProperty,
                 Value = new global::Avalonia.Markup.Xaml.Templates.ControlTemplate()
                 {
-                    Content = global::Avalonia.Markup.Xaml.XamlIl.Runtime.XamlIlRuntimeHelpers.DeferredTransformationFactoryV2<global::Avalonia.Controls.IControl>((global::System.Func<global::System.IServiceProvider, object>)(ItemsControlTemplateContent.Build), __avalonia_xaml_factory_context)
+                    Content = global::Avalonia.Markup.Xaml.XamlIl.Runtime.XamlIlRuntimeHelpers.DeferredTransformationFactoryV2<global::Avalonia.Controls.Control>((global::System.Func<global::System.IServiceProvider, object>)(ItemsControlTemplateContent.Build), __avalonia_xaml_factory_context)
                 }
             }
             );
@@ -370,7 +358,7 @@ namespace CompiledAvaloniaXaml
                 Property = global::Avalonia.Controls.Primitives.TemplatedControl.TemplateProperty,
                 Value = new global::Avalonia.Markup.Xaml.Templates.ControlTemplate()
                 {
-                    Content = global::Avalonia.Markup.Xaml.XamlIl.Runtime.XamlIlRuntimeHelpers.DeferredTransformationFactoryV2<global::Avalonia.Controls.IControl>((global::System.Func<global::System.IServiceProvider, object>)(LabelTemplateContent.Build), __avalonia_xaml_factory_context)
+                    Content = global::Avalonia.Markup.Xaml.XamlIl.Runtime.XamlIlRuntimeHelpers.DeferredTransformationFactoryV2<global::Avalonia.Controls.Control>((global::System.Func<global::System.IServiceProvider, object>)(LabelTemplateContent.Build), __avalonia_xaml_factory_context)
                 }
             }
             );
@@ -385,13 +373,12 @@ namespace CompiledAvaloniaXaml
         }
 
         /// <summary>
-        /// Delegates to abx, whose body is not in this file; BuildLabelStyle is the path that runs
-        /// the populate logic shown here.
+        /// Returns a new Styles holding the Style that BuildLabelStyle makes.
         /// </summary>
         public static global::Avalonia.Styling.Styles BuildLabelStyles(global::System.IServiceProvider sp)
         {
             var target = new global::Avalonia.Styling.Styles();
-            abx(sp, target);
+            target.Add(BuildLabelStyle(sp));
             return target;
         }
     }
