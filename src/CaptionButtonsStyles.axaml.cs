@@ -15,7 +15,6 @@ using Avalonia.Styling;
 using Avalonia.Markup.Xaml.XamlIl.Runtime;
 namespace CompiledAvaloniaXaml
 {
-    [global::System.ComponentModel.EditorBrowsableAttribute(global::System.ComponentModel.EditorBrowsableState.Never)]
     internal partial class StylesBuilder
     {
         public static global::Avalonia.Styling.Styles CreateCaptionButtonsStyles(global::System.IServiceProvider sp)
@@ -49,7 +48,7 @@ namespace CompiledAvaloniaXaml
             var __obj12 = __obj9;
             // Max and min height are both 32, which pins the caption buttons at exactly 32 units
             // tall. Changing only one of them lets the height float.
-            global::Avalonia.Styling.ISetter __obj13 = new global::Avalonia.Styling.Setter(){Property = (global::Avalonia.AvaloniaProperty)global::Avalonia.Layout.Layoutable.MaxHeightProperty, Value = 32d};
+            global::Avalonia.Styling.SetterBase __obj13 = new global::Avalonia.Styling.Setter(){Property = (global::Avalonia.AvaloniaProperty)global::Avalonia.Layout.Layoutable.MaxHeightProperty, Value = 32d};
             __obj12.Setters.Add(__obj13);
             var __obj15 = __obj10;
             __obj13 = new global::Avalonia.Styling.Setter(){Property = (global::Avalonia.AvaloniaProperty)global::Avalonia.Layout.Layoutable.MinHeightProperty, Value = 32d};
@@ -63,7 +62,7 @@ namespace CompiledAvaloniaXaml
             // Template content is a deferred factory, so a fresh visual tree is built for each
             // control the template is applied to. The closure receives this context so it can
             // resolve resources and the name scope when it runs.
-            __obj19.Content = global::Avalonia.Markup.Xaml.XamlIl.Runtime.XamlIlRuntimeHelpers.DeferredTransformationFactoryV2<global::Avalonia.Controls.IControl>(global::CompiledAvaloniaXaml.StylesBuilder.CaptionButtonsTemplateClosure.Build, __context);
+            __obj19.Content = global::Avalonia.Markup.Xaml.XamlIl.Runtime.XamlIlRuntimeHelpers.DeferredTransformationFactoryV2<global::Avalonia.Controls.Control>(global::CompiledAvaloniaXaml.StylesBuilder.CaptionButtonsTemplateClosure.Build, __context);
             __context.PopParent();
             __obj18.Value = __obj19;
             __context.PopParent();
@@ -127,7 +126,7 @@ namespace CompiledAvaloniaXaml
             __context.PopParent();
             // The name scope is attached only when the root is a StyledElement. Completing the
             // scope afterwards always happens, so name registration is closed either way.
-            if (__obj8 is global::Avalonia.StyledElement __parentElement)
+            if ((object)__obj8 is global::Avalonia.StyledElement __parentElement)
             {
                 global::Avalonia.Controls.NameScope.SetNameScope(__parentElement, __context.AvaloniaNameScope);
             }
@@ -163,11 +162,11 @@ namespace CompiledAvaloniaXaml
             var __obj1 = rootInstance;
             // The Carousel template is also a deferred factory, so each Carousel builds its own
             // content tree when the template is applied.
-            var __obj5 = new global::Avalonia.Styling.Setter(){Property = (global::Avalonia.AvaloniaProperty)global::Avalonia.Controls.Primitives.TemplatedControl.TemplateProperty, Value = new global::Avalonia.Markup.Xaml.Templates.ControlTemplate(){Content = global::Avalonia.Markup.Xaml.XamlIl.Runtime.XamlIlRuntimeHelpers.DeferredTransformationFactoryV2<global::Avalonia.Controls.IControl>(global::CompiledAvaloniaXaml.StylesBuilder.CarouselTemplateClosure.Build, __context)}};
+            var __obj5 = new global::Avalonia.Styling.Setter(){Property = (global::Avalonia.AvaloniaProperty)global::Avalonia.Controls.Primitives.TemplatedControl.TemplateProperty, Value = new global::Avalonia.Markup.Xaml.Templates.ControlTemplate(){Content = global::Avalonia.Markup.Xaml.XamlIl.Runtime.XamlIlRuntimeHelpers.DeferredTransformationFactoryV2<global::Avalonia.Controls.Control>(global::CompiledAvaloniaXaml.StylesBuilder.CarouselTemplateClosure.Build, __context)}};
             __obj1.Setters.Add(__obj5);
             // This follows the same rule as the caption styles: the name scope is set only when
             // the root is a StyledElement, and it is completed in every case.
-            if (__obj is global::Avalonia.StyledElement __parentElement)
+            if ((object)__obj is global::Avalonia.StyledElement __parentElement)
             {
                 global::Avalonia.Controls.NameScope.SetNameScope(__parentElement, __context.AvaloniaNameScope);
             }

@@ -12,7 +12,6 @@ namespace CompiledAvaloniaXaml
     using Avalonia.Markup.Xaml.XamlIl.Runtime;
     using Avalonia.Styling;
 
-    [EditorBrowsable(EditorBrowsableState.Never)]
     internal partial class StylesBuilder
     {
         public static void PopulateCalendarStyles(IServiceProvider serviceProvider, Styles styles)
@@ -291,7 +290,7 @@ namespace CompiledAvaloniaXaml
             Setter setter = new Setter();
             setter.Property = TemplatedControl.TemplateProperty;
             ControlTemplate template = new ControlTemplate();
-            template.Content = XamlIlRuntimeHelpers.DeferredTransformationFactoryV2<IControl>(build, context);
+            template.Content = XamlIlRuntimeHelpers.DeferredTransformationFactoryV2<Control>(build, context);
             setter.Value = template;
             style.Setters.Add(setter);
         }
@@ -307,7 +306,7 @@ namespace CompiledAvaloniaXaml
             context.PushParent(setter);
             setter.Property = property;
             context.PushParent(template);
-            template.Content = XamlIlRuntimeHelpers.DeferredTransformationFactoryV2<IControl>(build, context);
+            template.Content = XamlIlRuntimeHelpers.DeferredTransformationFactoryV2<Control>(build, context);
             context.PopParent();
             setter.Value = template;
             context.PopParent();
@@ -324,7 +323,7 @@ namespace CompiledAvaloniaXaml
             context.PushParent(setter);
             setter.Property = property;
             context.PushParent(template);
-            template.Content = XamlIlRuntimeHelpers.DeferredTransformationFactoryV2<IControl>(build, context);
+            template.Content = XamlIlRuntimeHelpers.DeferredTransformationFactoryV2<Control>(build, context);
             context.PopParent();
             setter.Value = template;
             context.PopParent();

@@ -29,7 +29,7 @@ namespace CompiledAvaloniaXaml
                 global::Avalonia.Styling.IStyle p8;
                 // One setter variable is reused by every block below. It only has to hold a setter
                 // until that setter is pushed, and it is never read once the block ends.
-                global::Avalonia.Styling.ISetter p11;
+                global::Avalonia.Styling.SetterBase p11;
                 {
                     var p9 = p5;
                     var p10 = new global::Avalonia.Styling.Style();
@@ -139,7 +139,7 @@ namespace CompiledAvaloniaXaml
                         // The factory builds the template content later, once for each control the
                         // template is applied to, so no visual tree is created while the style
                         // itself is built.
-                        p88.Content = Avalonia.Markup.Xaml.XamlIl.Runtime.XamlIlRuntimeHelpers.DeferredTransformationFactoryV2<Avalonia.Controls.IControl>(StylesBuilder.TabStripItemTemplateContent.Build, p3);
+                        p88.Content = Avalonia.Markup.Xaml.XamlIl.Runtime.XamlIlRuntimeHelpers.DeferredTransformationFactoryV2<Avalonia.Controls.Control>(StylesBuilder.TabStripItemTemplateContent.Build, p3);
                         p3.PopParent();
                         p29.Value = p88;
                         p3.PopParent();
@@ -509,7 +509,7 @@ namespace CompiledAvaloniaXaml
                     Selector = Avalonia.Styling.Selectors.OfType((Avalonia.Styling.Selector)null, typeof(Avalonia.Controls.Primitives.TabStrip)),
                 };
                 /* Children */
-                global::Avalonia.Styling.ISetter p11;
+                global::Avalonia.Styling.SetterBase p11;
                 {
                     var p12 = p10;
                     var p13 = new global::Avalonia.Styling.Setter
@@ -519,7 +519,7 @@ namespace CompiledAvaloniaXaml
                         {
                             // Template content is built later, for each TabStrip instance the
                             // template is applied to.
-                            Content = Avalonia.Markup.Xaml.XamlIl.Runtime.XamlIlRuntimeHelpers.DeferredTransformationFactoryV2<Avalonia.Controls.IControl>(StylesBuilder.TabStripTemplateContent.Build, p3),
+                            Content = Avalonia.Markup.Xaml.XamlIl.Runtime.XamlIlRuntimeHelpers.DeferredTransformationFactoryV2<Avalonia.Controls.Control>(StylesBuilder.TabStripTemplateContent.Build, p3),
                         },
                     };
                     p11 = p13;
@@ -536,7 +536,7 @@ namespace CompiledAvaloniaXaml
                         {
                             // The panel content is built by its own factory, so every TabStrip
                             // gets a panel instance of its own.
-                            Content = Avalonia.Markup.Xaml.XamlIl.Runtime.XamlIlRuntimeHelpers.DeferredTransformationFactoryV2<Avalonia.Controls.IControl>(StylesBuilder.TabStripItemsPanelContent.Build, p3),
+                            Content = Avalonia.Markup.Xaml.XamlIl.Runtime.XamlIlRuntimeHelpers.DeferredTransformationFactoryV2<Avalonia.Controls.Control>(StylesBuilder.TabStripItemsPanelContent.Build, p3),
                         },
                     };
                     p11 = p15;

@@ -24,6 +24,8 @@ namespace CompiledAvaloniaXaml {
             // PushParent below is matched by a PopParent so that resource lookups find the right
             // ancestor. An unmatched push leaves later lookups resolving against the wrong parent.
             xamlIlContext.PushParent(styles);
+            // The symbol font of the caption buttons, where their static lookup below finds it.
+            styles.Resources["SymbolThemeFontFamily"] = new global::Avalonia.Media.FontFamily("Segoe Fluent Icons,Segoe MDL2 Assets");
 
             global::Avalonia.Styling.Style style;
             global::Avalonia.Styling.Setter setter;
@@ -82,7 +84,7 @@ namespace CompiledAvaloniaXaml {
             // content never lands on minimize, maximize or close.
             style.Setters.Add(new global::Avalonia.Styling.Setter{Property = global::Avalonia.Input.InputElement.FocusableProperty, Value = false});
             style.Setters.Add(new global::Avalonia.Styling.Setter{Property = global::Avalonia.Controls.Primitives.TemplatedControl.TemplateProperty,
-                Value = new global::Avalonia.Markup.Xaml.Templates.ControlTemplate{Content = (global::System.Func<global::System.IServiceProvider, object>)global::Avalonia.Markup.Xaml.XamlIl.Runtime.XamlIlRuntimeHelpers.DeferredTransformationFactoryV2<global::Avalonia.Controls.IControl>(new global::System.Func<global::System.IServiceProvider, object>(XamlClosure_147.Build), xamlIlContext)}});
+                Value = new global::Avalonia.Markup.Xaml.Templates.ControlTemplate{Content = (global::System.Func<global::System.IServiceProvider, object>)global::Avalonia.Markup.Xaml.XamlIl.Runtime.XamlIlRuntimeHelpers.DeferredTransformationFactoryV2<global::Avalonia.Controls.Control>(new global::System.Func<global::System.IServiceProvider, object>(XamlClosure_147.Build), xamlIlContext)}});
             xamlIlContext.PopParent();
             styles.Add(style);
 
@@ -263,7 +265,7 @@ namespace CompiledAvaloniaXaml {
             // vertically to fill it, because SystemCaption sets VerticalAlignment to Stretch.
             style.Setters.Add(new global::Avalonia.Styling.Setter{Property = global::Avalonia.Layout.Layoutable.HeightProperty, Value = 32.0});
             style.Setters.Add(new global::Avalonia.Styling.Setter{Property = global::Avalonia.Controls.Primitives.TemplatedControl.TemplateProperty,
-                Value = new global::Avalonia.Markup.Xaml.Templates.ControlTemplate{Content = (global::System.Func<global::System.IServiceProvider, object>)global::Avalonia.Markup.Xaml.XamlIl.Runtime.XamlIlRuntimeHelpers.DeferredTransformationFactoryV2<global::Avalonia.Controls.IControl>(new global::System.Func<global::System.IServiceProvider, object>(XamlClosure_148.Build), xamlIlContext)}});
+                Value = new global::Avalonia.Markup.Xaml.Templates.ControlTemplate{Content = (global::System.Func<global::System.IServiceProvider, object>)global::Avalonia.Markup.Xaml.XamlIl.Runtime.XamlIlRuntimeHelpers.DeferredTransformationFactoryV2<global::Avalonia.Controls.Control>(new global::System.Func<global::System.IServiceProvider, object>(XamlClosure_148.Build), xamlIlContext)}});
             styles.Add(style);
 
             // MinMaxCloseControl /template/ Button#MinimizeButton
@@ -363,7 +365,7 @@ namespace CompiledAvaloniaXaml {
             xamlIlContext.PopParent();
             style.Setters.Add(setter);
             style.Setters.Add(new global::Avalonia.Styling.Setter{Property = global::Avalonia.Controls.Primitives.TemplatedControl.TemplateProperty,
-                Value = new global::Avalonia.Markup.Xaml.Templates.ControlTemplate{Content = (global::System.Func<global::System.IServiceProvider, object>)global::Avalonia.Markup.Xaml.XamlIl.Runtime.XamlIlRuntimeHelpers.DeferredTransformationFactoryV2<global::Avalonia.Controls.IControl>(new global::System.Func<global::System.IServiceProvider, object>(XamlClosure_149.Build), xamlIlContext)}});
+                Value = new global::Avalonia.Markup.Xaml.Templates.ControlTemplate{Content = (global::System.Func<global::System.IServiceProvider, object>)global::Avalonia.Markup.Xaml.XamlIl.Runtime.XamlIlRuntimeHelpers.DeferredTransformationFactoryV2<global::Avalonia.Controls.Control>(new global::System.Func<global::System.IServiceProvider, object>(XamlClosure_149.Build), xamlIlContext)}});
             xamlIlContext.PopParent();
             styles.Add(style);
 
