@@ -1,13 +1,5 @@
 namespace CompiledAvaloniaXaml {
     internal partial class StylesBuilder {
-        /// <summary>
-        /// Creates an empty Styles and fills it through PopulateBaseStyles2.
-        /// </summary>
-        public static global::Avalonia.Styling.Styles CreateBaseStyles2(global::System.IServiceProvider serviceProvider) {
-            global::Avalonia.Styling.Styles styles = new global::Avalonia.Styling.Styles();
-            CompiledAvaloniaXaml.StylesBuilder.PopulateBaseStyles2(serviceProvider, styles);
-            return styles;
-        }
         public static void PopulateStyles5(global::System.IServiceProvider serviceProvider, global::Avalonia.Styling.Styles styles) {
             // The context carries the service provider, the namespace info and the source URI used
             // for resolving resources and templates. Every PushParent below must have a matching
@@ -123,7 +115,7 @@ namespace CompiledAvaloniaXaml {
             // The template's visual tree is built lazily by the deferred factory each time the
             // template is applied, so every button gets its own copy of the tree. The context is
             // captured so resources resolve as they did at load time.
-            template.Content = global::Avalonia.Markup.Xaml.XamlIl.Runtime.XamlIlRuntimeHelpers.DeferredTransformationFactoryV2<global::Avalonia.Controls.IControl>(new global::System.Func<global::System.IServiceProvider, object>(CompiledAvaloniaXaml.StylesBuilder.BackButtonTemplateClosure.Build), context);
+            template.Content = global::Avalonia.Markup.Xaml.XamlIl.Runtime.XamlIlRuntimeHelpers.DeferredTransformationFactoryV2<global::Avalonia.Controls.Control>(new global::System.Func<global::System.IServiceProvider, object>(CompiledAvaloniaXaml.StylesBuilder.BackButtonTemplateClosure.Build), context);
             context.PopParent();
             templateSetter.Value = template;
             context.PopParent();
@@ -257,27 +249,30 @@ namespace CompiledAvaloniaXaml {
             return styles;
         }
         /// <summary>
-        /// Creates an empty Styles and fills it through PopulateHoverStyles.
+        /// Creates an empty Styles and fills it through PopulateStyles5, whose back-button styles
+        /// hold the hover state.
         /// </summary>
         public static global::Avalonia.Styling.Styles CreateHoverStyles(global::System.IServiceProvider serviceProvider) {
             global::Avalonia.Styling.Styles styles = new global::Avalonia.Styling.Styles();
-            CompiledAvaloniaXaml.StylesBuilder.PopulateHoverStyles(serviceProvider, styles);
+            CompiledAvaloniaXaml.StylesBuilder.PopulateStyles5(serviceProvider, styles);
             return styles;
         }
         /// <summary>
-        /// Creates an empty Styles and fills it through PopulatePressedStyles.
+        /// Creates an empty Styles and fills it through PopulateStyles5, whose back-button styles
+        /// hold the pressed state.
         /// </summary>
         public static global::Avalonia.Styling.Styles CreatePressedStyles(global::System.IServiceProvider serviceProvider) {
             global::Avalonia.Styling.Styles styles = new global::Avalonia.Styling.Styles();
-            CompiledAvaloniaXaml.StylesBuilder.PopulatePressedStyles(serviceProvider, styles);
+            CompiledAvaloniaXaml.StylesBuilder.PopulateStyles5(serviceProvider, styles);
             return styles;
         }
         /// <summary>
-        /// Creates an empty Styles and fills it through PopulateDisabledStyles.
+        /// Creates an empty Styles and fills it through PopulateStyles5, whose back-button styles
+        /// hold the disabled state.
         /// </summary>
         public static global::Avalonia.Styling.Styles CreateDisabledStyles(global::System.IServiceProvider serviceProvider) {
             global::Avalonia.Styling.Styles styles = new global::Avalonia.Styling.Styles();
-            CompiledAvaloniaXaml.StylesBuilder.PopulateDisabledStyles(serviceProvider, styles);
+            CompiledAvaloniaXaml.StylesBuilder.PopulateStyles5(serviceProvider, styles);
             return styles;
         }
     }

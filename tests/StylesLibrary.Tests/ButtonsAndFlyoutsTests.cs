@@ -1,0 +1,47 @@
+// The library has its own Button now: where a test file imports both namespaces, Button means
+// Avalonia's.
+global using Button = Avalonia.Controls.Button;
+using Avalonia;
+using Avalonia.Controls;
+using Avalonia.Headless;
+using Avalonia.Headless.XUnit;
+using Avalonia.Input;
+using Avalonia.Media;
+using CompiledAvaloniaXaml;
+using FluentAvalonia.UI.Controls;
+using Xunit;
+using LibButton = FluentAvalonia.UI.Controls.Button;
+
+namespace StylesLibrary.Tests
+{
+    public class ButtonsAndFlyoutsTests
+    {
+        private static Point Centre(Control control, Window window) =>
+            control.TranslatePoint(new Point(control.Bounds.Width / 2, control.Bounds.Height / 2), window).Value;
+
+        [AvaloniaFact]
+        public void BackButtonShowsItsGlyphAndRecoloursRootOnPointerOver()
+        {
+            foreach (var styles in new[] { StylesBuilder.CreateNormalStyles(Host.Services), StylesBuilder.CreateHoverStyles(Host.Services),
+                StylesBuilder.CreatePressedStyles(Host.Services), StylesBuilder.CreateDisabledStyles(Host.Services) })
+            {
+                using var _ = Host.AddStyles(styles);
+                var button = new LibButton { Classes = { "NavigationBackButtonNormalStyle" } };
+                var window = Host.Show(new StackPanel { Children = { button } });
+                // The theme does not hold the back button's state brushes: the app gives them.
+                window.Resources["NavigationViewBackButtonBackground"] = Brushes.Transparent;
+                window.Resources["NavigationViewButtonBackgroundPointerOver"] = Brushes.Red;
+                window.Resources["NavigationViewButtonForegroundPointerOver"] = Brushes.Blue;
+                var icon = button.Part<FontIcon>("Content");
+                Assert.Equal("\uE72B", icon.Glyph);
+                Assert.True(icon.Bounds.Width > 0 && icon.IsEffectivelyVisible);
+                Assert.Equal(new Size(40, 36), button.Bounds.Size);
+
+                window.MouseMove(Centre(button, window));
+                Host.Settle();
+                Assert.Same(Brushes.Red, button.Part<Border>("Root").Background);
+                Assert.Same(Brushes.Blue, icon.Foreground);
+            }
+        }
+    }
+}
