@@ -10,7 +10,6 @@ namespace CompiledAvaloniaXaml {
     using Avalonia.Markup.Xaml.XamlIl.Runtime;
     using Avalonia.Styling;
 
-    [EditorBrowsable(EditorBrowsableState.Never)]
     internal partial class StylesBuilder {
 
         private const string SourceUri = "avares://FluentAvalonia/Styling/BasicControls/AutoCompleteBoxStyles.axaml";
@@ -60,7 +59,7 @@ namespace CompiledAvaloniaXaml {
             context.PushParent(template);
             // The template content is deferred: Build runs once per templated box, each time the
             // template is applied, so every box gets its own visual tree.
-            template.Content = XamlIlRuntimeHelpers.DeferredTransformationFactoryV2<IControl>(TemplateClosure.Build, context);
+            template.Content = XamlIlRuntimeHelpers.DeferredTransformationFactoryV2<Control>(TemplateClosure.Build, context);
             // Pops run in reverse order: template, then setter, then style, then styles.
             context.PopParent();
             templateSetter.Value = template;

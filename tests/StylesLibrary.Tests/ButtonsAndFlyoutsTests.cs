@@ -2,7 +2,9 @@
 // Avalonia's.
 global using Button = Avalonia.Controls.Button;
 using Avalonia;
+using System.Linq;
 using Avalonia.Controls;
+using Avalonia.Controls.Primitives;
 using Avalonia.Headless;
 using Avalonia.Headless.XUnit;
 using Avalonia.Input;
@@ -18,6 +20,25 @@ namespace StylesLibrary.Tests
     {
         private static Point Centre(Control control, Window window) =>
             control.TranslatePoint(new Point(control.Bounds.Width / 2, control.Bounds.Height / 2), window).Value;
+
+        [AvaloniaFact]
+        public void AutoCompleteBoxOpensTheMatchingItemsWhenAPrefixIsTyped()
+        {
+            using var _ = Host.AddStyles(StylesBuilder.CreateStyles(Host.Services));
+            var box = new AutoCompleteBox { ItemsSource = new[] { "apple", "apricot", "banana" }, Width = 200 };
+            var window = Host.Show(box);
+            box.Part<TextBox>("PART_TextBox").Focus();
+            window.KeyTextInput("ap");
+            Host.Settle();
+
+            Assert.True(box.IsDropDownOpen);
+            var popup = box.Part<Popup>("PART_Popup");
+            Assert.True(popup.IsOpen);
+            var list = Assert.IsType<ListBox>(popup.Child);
+            Assert.Equal("PART_SelectingItemsControl", list.Name);
+            Assert.Equal(new[] { "apple", "apricot" }, list.Items.Cast<string>());
+            Assert.Equal(2, list.GetRealizedContainers().Count());
+        }
 
         [AvaloniaFact]
         public void BackButtonShowsItsGlyphAndRecoloursRootOnPointerOver()
