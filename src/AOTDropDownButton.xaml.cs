@@ -114,7 +114,7 @@ namespace CompiledAvaloniaXaml
             templateSetter.Property = TemplatedControl.TemplateProperty;
             var template = new ControlTemplate();
             context.PushParent(template);
-            template.Content = XamlIlRuntimeHelpers.DeferredTransformationFactoryV2<IControl>(
+            template.Content = XamlIlRuntimeHelpers.DeferredTransformationFactoryV2<Control>(
                 new Func<IServiceProvider, object>(TemplateContentBuilder.Build), context);
             context.PopParent();
             templateSetter.Value = template;

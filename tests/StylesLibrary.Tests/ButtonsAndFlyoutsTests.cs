@@ -4,14 +4,17 @@ global using Button = Avalonia.Controls.Button;
 using Avalonia;
 using System.Linq;
 using Avalonia.Controls;
+using Avalonia.Controls.Presenters;
 using Avalonia.Controls.Primitives;
 using Avalonia.Headless;
 using Avalonia.Headless.XUnit;
 using Avalonia.Input;
 using Avalonia.Media;
+using Avalonia.Styling;
 using CompiledAvaloniaXaml;
 using FluentAvalonia.UI.Controls;
 using Xunit;
+using DropDownButton = FluentAvalonia.UI.Controls.DropDownButton;
 using LibButton = FluentAvalonia.UI.Controls.Button;
 
 namespace StylesLibrary.Tests
@@ -38,6 +41,25 @@ namespace StylesLibrary.Tests
             Assert.Equal("PART_SelectingItemsControl", list.Name);
             Assert.Equal(new[] { "apple", "apricot" }, list.Items.Cast<string>());
             Assert.Equal(2, list.GetRealizedContainers().Count());
+        }
+
+        [AvaloniaFact]
+        public void DropDownButtonRecoloursRootWhenPressedAndOpensItsFlyoutOnClick()
+        {
+            var styles = new Styles();
+            StylesBuilder.PopulateStyles2(Host.Services, styles);
+            using var _ = Host.AddStyles(styles);
+            var button = new DropDownButton { Content = "Open", Flyout = new Flyout { Content = "Menu" } };
+            var window = Host.Show(button);
+            Assert.Equal("Open", button.Part<ContentPresenter>("ContentPresenter").Content);
+            Assert.True(button.Part<TextBlock>("ChevronTextBlock").Bounds.Width > 0);
+
+            window.MouseDown(Centre(button, window), MouseButton.Left);
+            Host.Settle();
+            Assert.Same(button.FindResource("ButtonBackgroundPressed"), button.Part<Border>("Root").Background);
+            window.MouseUp(Centre(button, window), MouseButton.Left);
+            Host.Settle();
+            Assert.True(button.Flyout.IsOpen);
         }
 
         [AvaloniaFact]
