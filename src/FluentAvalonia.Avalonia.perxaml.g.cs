@@ -34,7 +34,7 @@ namespace CompiledAvaloniaXaml
                 Property = global::Avalonia.Controls.Primitives.TemplatedControl.TemplateProperty,
                 Value = new global::Avalonia.Markup.Xaml.Templates.ControlTemplate
                 {
-                    Content = global::Avalonia.Markup.Xaml.XamlIl.Runtime.XamlIlRuntimeHelpers.DeferredTransformationFactoryV2<global::Avalonia.Controls.IControl>(XamlClosure_154.Build, context)
+                    Content = global::Avalonia.Markup.Xaml.XamlIl.Runtime.XamlIlRuntimeHelpers.DeferredTransformationFactoryV2<global::Avalonia.Controls.Control>(XamlClosure_154.Build, context)
                 }
             });
             obj.Add(frameStyle);
@@ -44,13 +44,6 @@ namespace CompiledAvaloniaXaml
         {
             var item = new global::Avalonia.Styling.Styles();
             PopulateFrameStyles(sp, item);
-            return item;
-        }
-
-        public static global::Avalonia.Styling.Styles CreateSecondaryStyles(global::System.IServiceProvider sp)
-        {
-            var item = new global::Avalonia.Styling.Styles();
-            afi(sp, item);
             return item;
         }
 
@@ -137,7 +130,7 @@ namespace CompiledAvaloniaXaml
                 Property = global::Avalonia.Controls.Primitives.TemplatedControl.TemplateProperty,
                 Value = new global::Avalonia.Markup.Xaml.Templates.ControlTemplate
                 {
-                    Content = global::Avalonia.Markup.Xaml.XamlIl.Runtime.XamlIlRuntimeHelpers.DeferredTransformationFactoryV2<global::Avalonia.Controls.IControl>(XamlClosure_156.Build, context)
+                    Content = global::Avalonia.Markup.Xaml.XamlIl.Runtime.XamlIlRuntimeHelpers.DeferredTransformationFactoryV2<global::Avalonia.Controls.Control>(XamlClosure_156.Build, context)
                 }
             });
             context.PopParent();
@@ -193,13 +186,6 @@ namespace CompiledAvaloniaXaml
         {
             var item = new global::Avalonia.Styling.Styles();
             PopulateHyperlinkButtonStyles(sp, item);
-            return item;
-        }
-
-        public static global::Avalonia.Styling.Styles CreateTertiaryStyles(global::System.IServiceProvider sp)
-        {
-            var item = new global::Avalonia.Styling.Styles();
-            afo(sp, item);
             return item;
         }
     }

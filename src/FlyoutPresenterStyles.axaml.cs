@@ -22,6 +22,10 @@ namespace CompiledAvaloniaXaml
         /// </summary>
         public static void PopulateStyles3(IServiceProvider prov, Styles xAvaRoot)
         {
+            var context = new XamlIlContext.Context<Styles>(prov, null, null);
+            context.RootObject = xAvaRoot;
+            context.IntermediateRoot = xAvaRoot;
+            context.PushParent(xAvaRoot);
             xAvaRoot.Resources.Add("FlyoutBorderThemeThickness", new Thickness(1, 1, 1, 1));
             // Padding is uneven vertically: 15 at the top and 17 at the bottom, giving 32 vertical
             // and 32 horizontal in total.
@@ -59,7 +63,7 @@ namespace CompiledAvaloniaXaml
                     new Setter(TemplatedControl.CornerRadiusProperty, new DynamicResourceExtension("OverlayCornerRadius")),
                     new Setter(TemplatedControl.TemplateProperty, new ControlTemplate
                     {
-                        Content = XamlIlRuntimeHelpers.DeferredTransformationFactoryV2<IControl>(FlyoutPresenterTemplateBuilder.Build, prov)
+                        Content = XamlIlRuntimeHelpers.DeferredTransformationFactoryV2<Control>(FlyoutPresenterTemplateBuilder.Build, context)
                     })
                 }
             };
@@ -86,7 +90,7 @@ namespace CompiledAvaloniaXaml
                     new Setter(MenuFlyoutPresenter.CornerRadiusProperty, new DynamicResourceExtension("OverlayCornerRadius")),
                     new Setter(TemplatedControl.TemplateProperty, new ControlTemplate
                     {
-                        Content = XamlIlRuntimeHelpers.DeferredTransformationFactoryV2<IControl>(MenuFlyoutPresenterTemplateBuilder.Build, prov)
+                        Content = XamlIlRuntimeHelpers.DeferredTransformationFactoryV2<Control>(MenuFlyoutPresenterTemplateBuilder.Build, context)
                     })
                 }
             };
@@ -107,7 +111,7 @@ namespace CompiledAvaloniaXaml
                     new Setter(ContentControl.VerticalContentAlignmentProperty, VerticalAlignment.Center),
                     new Setter(TemplatedControl.TemplateProperty, new ControlTemplate
                     {
-                        Content = XamlIlRuntimeHelpers.DeferredTransformationFactoryV2<IControl>(PickerButtonTemplateBuilder.Build, prov)
+                        Content = XamlIlRuntimeHelpers.DeferredTransformationFactoryV2<Control>(PickerButtonTemplateBuilder.Build, context)
                     })
                 }
             };
@@ -143,6 +147,7 @@ namespace CompiledAvaloniaXaml
             // pointer, so both selectors match with equal specificity, and the style added later
             // wins. Moving this one earlier would hide the pressed colours.
             xAvaRoot.Add(pickerButtonPressedStyle);
+            context.PopParent();
         }
     }
 }

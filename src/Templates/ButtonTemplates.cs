@@ -45,5 +45,11 @@ namespace CompiledAvaloniaXaml
                 .Bound(Border.BorderThicknessProperty, TemplatedControl.BorderThicknessProperty)
                 .Bound(Border.CornerRadiusProperty, TemplatedControl.CornerRadiusProperty);
         }
+
+        /// <summary>Hyperlink button: one presenter named ContentPresenter draws it all.</summary>
+        internal static class XamlClosure_156
+        {
+            public static object Build(IServiceProvider sp) => ContentPresenterPart(sp, "ContentPresenter");
+        }
     }
 }

@@ -23,5 +23,11 @@ namespace CompiledAvaloniaXaml
             }.Named(sp, "Root")
                 .Bound(Border.BackgroundProperty, TemplatedControl.BackgroundProperty);
         }
+
+        /// <summary>Frame: one presenter of the page it shows.</summary>
+        internal static class XamlClosure_154
+        {
+            public static object Build(IServiceProvider sp) => ContentPresenterPart(sp);
+        }
     }
 }

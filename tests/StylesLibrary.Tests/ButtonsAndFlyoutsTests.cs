@@ -9,12 +9,15 @@ using Avalonia.Controls.Primitives;
 using Avalonia.Headless;
 using Avalonia.Headless.XUnit;
 using Avalonia.Input;
+using Avalonia.Markup.Xaml.Templates;
 using Avalonia.Media;
 using Avalonia.Styling;
+using Avalonia.VisualTree;
 using CompiledAvaloniaXaml;
 using FluentAvalonia.UI.Controls;
 using Xunit;
 using DropDownButton = FluentAvalonia.UI.Controls.DropDownButton;
+using HyperlinkButton = FluentAvalonia.UI.Controls.HyperlinkButton;
 using LibButton = FluentAvalonia.UI.Controls.Button;
 
 namespace StylesLibrary.Tests
@@ -60,6 +63,79 @@ namespace StylesLibrary.Tests
             window.MouseUp(Centre(button, window), MouseButton.Left);
             Host.Settle();
             Assert.True(button.Flyout.IsOpen);
+        }
+
+        [AvaloniaFact]
+        public void FlyoutPresentersAreTemplatedAndPickerButtonRecoloursItsPresenter()
+        {
+            var styles = StylesBuilder.CreatePrimaryStyles(Host.Services);
+            using var _ = Host.AddStyles(styles);
+            var content = new TextBlock { Text = "Hello" };
+            var item = new MenuItem { Header = "One" };
+            var flyoutButton = new Button { Content = "Flyout", Flyout = new Flyout { Content = content } };
+            var menuButton = new Button { Content = "Menu", Flyout = new MenuFlyout { Items = { item } } };
+            var picker = new Button { Classes = { "PickerAcceptDismiss" }, Content = "OK", Width = 60, Height = 30 };
+            var window = Host.Show(new StackPanel { Children = { flyoutButton, menuButton, picker } });
+            window.Resources["TextFillColorPrimaryBrush"] = Brushes.Green;
+            flyoutButton.Flyout.ShowAt(flyoutButton);
+            menuButton.Flyout.ShowAt(menuButton);
+            Host.Settle();
+
+            var flyoutPresenter = content.GetVisualAncestors().OfType<FlyoutPresenter>().Single();
+            Assert.Same(TemplateOf(styles[0]), flyoutPresenter.Template);
+            Assert.Equal(new Thickness(16, 15, 16, 17), flyoutPresenter.Presenter.Padding);
+            Assert.True(content.IsEffectivelyVisible && content.Bounds.Width > 0);
+            var menuPresenter = item.GetVisualAncestors().OfType<MenuFlyoutPresenter>().Single();
+            Assert.Same(TemplateOf(styles[1]), menuPresenter.Template);
+            Assert.Equal(new Thickness(0, 4, 0, 4), menuPresenter.GetVisualDescendants().OfType<ScrollViewer>().First().Margin);
+            Assert.True(item.Bounds.Height > 0);
+
+            flyoutButton.Flyout.Hide();
+            menuButton.Flyout.Hide();
+            window.MouseMove(Centre(picker, window));
+            Host.Settle();
+            var presenter = picker.Part<ContentPresenter>("ContentPresenter");
+            Assert.Same(picker.FindResource("ButtonBackgroundPointerOver"), presenter.Background);
+            Assert.Same(Brushes.Green, presenter.Foreground);
+        }
+
+        private static object TemplateOf(IStyle style) =>
+            ((Style)style).Setters.OfType<Setter>().Single(s => s.Property == TemplatedControl.TemplateProperty).Value;
+
+        [AvaloniaFact]
+        public void FrameShowsItsContentThroughItsPresenter()
+        {
+            using var _ = Host.AddStyles(StylesBuilder.CreateFrameStyles(Host.Services));
+            var page = new Border();
+            var frame = new Frame { Content = page };
+            Host.Show(frame);
+
+            Assert.IsType<ControlTemplate>(frame.Template);
+            Assert.Same(page, frame.Presenter.Child);
+            Assert.Equal(frame.Bounds.Size, page.Bounds.Size);
+        }
+
+        [AvaloniaFact]
+        public void GridViewStylesStayEmpty()
+        {
+            var styles = StylesBuilder.CreateGridViewStyles(Host.Services);
+            Assert.Empty(styles);
+            Assert.Equal(0, styles.Resources.Count);
+        }
+
+        [AvaloniaFact]
+        public void HyperlinkButtonRecoloursItsPresenterOnPointerOver()
+        {
+            using var _ = Host.AddStyles(StylesBuilder.CreateHyperlinkButtonStyles(Host.Services));
+            var button = new HyperlinkButton { Content = "Link" };
+            var window = Host.Show(button);
+            var presenter = button.Part<ContentPresenter>("ContentPresenter");
+            Assert.Equal("Link", presenter.Content);
+
+            window.MouseMove(Centre(button, window));
+            Host.Settle();
+            Assert.Same(button.FindResource("HyperlinkButtonBackgroundPointerOver"), presenter.Background);
+            Assert.Same(button.FindResource("HyperlinkButtonForegroundPointerOver"), presenter.Foreground);
         }
 
         [AvaloniaFact]
