@@ -12,6 +12,7 @@ using Avalonia.Media;
 using Avalonia.Styling;
 using FluentAvalonia.UI.Controls;
 using Button = FluentAvalonia.UI.Controls.Button;
+using SplitButton = FluentAvalonia.UI.Controls.SplitButton;
 
 namespace CompiledAvaloniaXaml
 {
@@ -52,7 +53,7 @@ namespace CompiledAvaloniaXaml
             context.PushParent(templateSetter);
             var template = new ControlTemplate();
             context.PushParent(template);
-            template.Content = XamlIlRuntimeHelpers.DeferredTransformationFactoryV2<IControl>(SplitButtonTemplateClosure.Build, context);
+            template.Content = XamlIlRuntimeHelpers.DeferredTransformationFactoryV2<Control>(SplitButtonTemplateClosure.Build, context);
             context.PopParent();
             templateSetter.Value = template;
             context.PopParent();
@@ -172,15 +173,6 @@ namespace CompiledAvaloniaXaml
             }
             context.PopParent();
             return style;
-        }
-
-        private static Setter CreateDynamicResourceSetter(XamlIlContext.Context<Styles> context, AvaloniaProperty property, string resourceKey)
-        {
-            var setter = new Setter { Property = property };
-            context.PushParent(setter);
-            setter.Value = new DynamicResourceExtension(resourceKey).ProvideValue(context);
-            context.PopParent();
-            return setter;
         }
     }
 }
