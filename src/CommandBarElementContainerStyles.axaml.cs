@@ -6,13 +6,7 @@ namespace CompiledAvaloniaXaml
         public static global::Avalonia.Styling.Styles CreateStyles6(global::System.IServiceProvider sp)
         {
             var rv = new global::Avalonia.Styling.Styles();
-            aei(sp, rv);
-            return rv;
-        }
-        public static global::Avalonia.Styling.Styles CreateStylesAlternate(global::System.IServiceProvider sp)
-        {
-            var rv = new global::Avalonia.Styling.Styles();
-            aek(sp, rv);
+            PopulateStyles6(sp, rv);
             return rv;
         }
         public static void PopulateStyles6(global::System.IServiceProvider sp, global::Avalonia.Styling.Styles obj)
@@ -30,7 +24,7 @@ namespace CompiledAvaloniaXaml
                     {
                         // OneWay means the presenter only reads Content, and nothing set on the
                         // presenter flows back to the source.
-                        [~global::Avalonia.Controls.Presenters.ContentPresenter.ContentProperty] = new global::Avalonia.Data.Binding { Path = @"Content", Mode = global::Avalonia.Data.BindingMode.OneWay }
+                        [~global::Avalonia.Controls.Presenters.ContentPresenter.ContentProperty] = new global::Avalonia.Data.Binding { Path = @"Content", Mode = global::Avalonia.Data.BindingMode.OneWay, RelativeSource = new global::Avalonia.Data.RelativeSource(global::Avalonia.Data.RelativeSourceMode.TemplatedParent) }
                     })));
             obj.Add(style);
         }

@@ -17,7 +17,7 @@ namespace CompiledAvaloniaXaml {
     internal partial class StylesBuilder {
         public static global::Avalonia.Styling.Styles CreateHeaderItemResources(global::System.IServiceProvider prov) {
             var styles = new global::Avalonia.Styling.Styles();
-            afq(prov, styles);
+            PopulateHeaderItemStyles(prov, styles);
             return styles;
         }
         public static void PopulateHeaderItemStyles(global::System.IServiceProvider prov, global::Avalonia.Styling.Styles rootInstance) {
@@ -162,7 +162,7 @@ namespace CompiledAvaloniaXaml {
                         // The template content is built lazily by XamlClosure_160.Build each time
                         // a control applies the template, using the captured context, so each
                         // header item gets its own visual tree.
-                        obj15.Content = global::Avalonia.Markup.Xaml.XamlIl.Runtime.XamlIlRuntimeHelpers.DeferredTransformationFactoryV2<Avalonia.Controls.IControl>(XamlClosure_160.Build, context);
+                        obj15.Content = global::Avalonia.Markup.Xaml.XamlIl.Runtime.XamlIlRuntimeHelpers.DeferredTransformationFactoryV2<Avalonia.Controls.Control>(XamlClosure_160.Build, context);
                         context.PopParent();
                     }
                     obj14.Value = obj15;
@@ -201,7 +201,7 @@ namespace CompiledAvaloniaXaml {
         }
         public static global::Avalonia.Styling.Styles CreateListViewResources(global::System.IServiceProvider prov) {
             var styles = new global::Avalonia.Styling.Styles();
-            afu(prov, styles);
+            PopulateListViewStyles(prov, styles);
             return styles;
         }
         /// <summary>

@@ -1,0 +1,13 @@
+namespace CompiledAvaloniaXaml
+{
+    using System;
+
+    internal partial class StylesBuilder
+    {
+        /// <summary>ListViewHeaderItem: one presenter with the owner's background, padding and alignments.</summary>
+        internal static class XamlClosure_160
+        {
+            public static object Build(IServiceProvider sp) => ContentPresenterPart(sp);
+        }
+    }
+}
