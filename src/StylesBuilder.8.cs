@@ -1,15 +1,14 @@
 #pragma warning disable 1591
 namespace CompiledAvaloniaXaml
 {
-    [global::System.ComponentModel.EditorBrowsableAttribute(global::System.ComponentModel.EditorBrowsableState.Never)]
     internal partial class StylesBuilder
     {
         public static global::Avalonia.Styling.Styles CreateBasicStyles(global::System.IServiceProvider data)
         {
             global::Avalonia.Styling.Styles __root = new global::Avalonia.Styling.Styles();
-            // The root is created here and filled by a Populate method not in this class, so the
-            // same routine can fill a Styles instance the caller already owns.
-            PopulateBasicStyles(data, __root);
+            // The root is created here and filled by Populate2 (the MenuItem styles), so the same
+            // routine can fill a Styles instance the caller already owns.
+            Populate2(data, __root);
             return __root;
         }
 
@@ -23,7 +22,7 @@ namespace CompiledAvaloniaXaml
             __root.Selector = global::Avalonia.Styling.Selectors . Is ( null , typeof ( global::Avalonia.Controls.UserControl ) );
             // This style has no parent-stack pushes, unlike the other Populate methods; the
             // template factory captures the context as it stands with only the root set.
-            __root.Setters.Add ( new global::Avalonia.Styling.Setter ( ) { Property = global::Avalonia.Controls.Primitives.TemplatedControl.TemplateProperty , Value = new global::Avalonia.Markup.Xaml.Templates.ControlTemplate ( ) { Content = global::Avalonia.Markup.Xaml.XamlIl.Runtime.XamlIlRuntimeHelpers.DeferredTransformationFactoryV2<global::Avalonia.Controls.IControl> ( new global::System.Func<global::System.IServiceProvider, object> ( UserControlTemplateContent.Build ) , __ctx ) } } );
+            __root.Setters.Add ( new global::Avalonia.Styling.Setter ( ) { Property = global::Avalonia.Controls.Primitives.TemplatedControl.TemplateProperty , Value = new global::Avalonia.Markup.Xaml.Templates.ControlTemplate ( ) { Content = global::Avalonia.Markup.Xaml.XamlIl.Runtime.XamlIlRuntimeHelpers.DeferredTransformationFactoryV2<global::Avalonia.Controls.Control> ( new global::System.Func<global::System.IServiceProvider, object> ( UserControlTemplateContent.Build ) , __ctx ) } } );
         }
 
         public static global::Avalonia.Styling.Style CreateUserControlStyle(global::System.IServiceProvider data)
@@ -55,7 +54,7 @@ namespace CompiledAvaloniaXaml
             // Building the template content is deferred, so each manager gets a fresh visual tree
             // from WindowNotificationManagerTemplateContent.Build when the template is applied,
             // not one tree that every instance shares.
-            template.Content = global::Avalonia.Markup.Xaml.XamlIl.Runtime.XamlIlRuntimeHelpers.DeferredTransformationFactoryV2<global::Avalonia.Controls.IControl> ( new global::System.Func<global::System.IServiceProvider, object> ( WindowNotificationManagerTemplateContent.Build ) , __ctx );
+            template.Content = global::Avalonia.Markup.Xaml.XamlIl.Runtime.XamlIlRuntimeHelpers.DeferredTransformationFactoryV2<global::Avalonia.Controls.Control> ( new global::System.Func<global::System.IServiceProvider, object> ( WindowNotificationManagerTemplateContent.Build ) , __ctx );
             __ctx.PopParent();
             // The value is set only after the template's content is assigned and its parent is
             // popped, so the setter holds a finished template.
@@ -151,7 +150,7 @@ namespace CompiledAvaloniaXaml
             __ctx.PushParent(template);
             // The window's visual tree is built on demand by WindowTemplateContent.Build, once for
             // each window that applies the template.
-            template.Content = global::Avalonia.Markup.Xaml.XamlIl.Runtime.XamlIlRuntimeHelpers.DeferredTransformationFactoryV2<global::Avalonia.Controls.IControl> ( new global::System.Func<global::System.IServiceProvider, object> ( WindowTemplateContent.Build ) , __ctx );
+            template.Content = global::Avalonia.Markup.Xaml.XamlIl.Runtime.XamlIlRuntimeHelpers.DeferredTransformationFactoryV2<global::Avalonia.Controls.Control> ( new global::System.Func<global::System.IServiceProvider, object> ( WindowTemplateContent.Build ) , __ctx );
             __ctx.PopParent();
             templateSetter.Value = template;
             __ctx.PopParent();
@@ -202,7 +201,7 @@ namespace CompiledAvaloniaXaml
             __ctx.PushParent(template);
             // The template content is deferred like the others, so every ColorPickerButton gets
             // its own tree from ColorPickerButtonTemplateContent.Build.
-            template.Content = global::Avalonia.Markup.Xaml.XamlIl.Runtime.XamlIlRuntimeHelpers.DeferredTransformationFactoryV2<global::Avalonia.Controls.IControl> ( new global::System.Func<global::System.IServiceProvider, object> ( ColorPickerButtonTemplateContent.Build ) , __ctx );
+            template.Content = global::Avalonia.Markup.Xaml.XamlIl.Runtime.XamlIlRuntimeHelpers.DeferredTransformationFactoryV2<global::Avalonia.Controls.Control> ( new global::System.Func<global::System.IServiceProvider, object> ( ColorPickerButtonTemplateContent.Build ) , __ctx );
             __ctx.PopParent();
             templateSetter.Value = template;
             __ctx.PopParent();
