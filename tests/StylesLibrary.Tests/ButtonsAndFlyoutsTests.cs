@@ -1,11 +1,12 @@
 // The library has its own Button now: where a test file imports both namespaces, Button means
 // Avalonia's.
 global using Button = Avalonia.Controls.Button;
-using Avalonia;
 using System.Linq;
+using Avalonia;
 using Avalonia.Controls;
 using Avalonia.Controls.Presenters;
 using Avalonia.Controls.Primitives;
+using Avalonia.Controls.Shapes;
 using Avalonia.Headless;
 using Avalonia.Headless.XUnit;
 using Avalonia.Input;
@@ -19,6 +20,7 @@ using Xunit;
 using DropDownButton = FluentAvalonia.UI.Controls.DropDownButton;
 using HyperlinkButton = FluentAvalonia.UI.Controls.HyperlinkButton;
 using LibButton = FluentAvalonia.UI.Controls.Button;
+using SplitButton = FluentAvalonia.UI.Controls.SplitButton;
 
 namespace StylesLibrary.Tests
 {
@@ -136,6 +138,38 @@ namespace StylesLibrary.Tests
             Host.Settle();
             Assert.Same(button.FindResource("HyperlinkButtonBackgroundPointerOver"), presenter.Background);
             Assert.Same(button.FindResource("HyperlinkButtonForegroundPointerOver"), presenter.Foreground);
+        }
+
+        [AvaloniaFact]
+        public void SplitButtonShowsPartStatesClicksAndOpensItsFlyout()
+        {
+            var styles = new Styles();
+            StylesBuilder.PopulateSplitButtonStyles(Host.Services, styles);
+            using var _ = Host.AddStyles(styles);
+            var clicks = 0;
+            var button = new SplitButton { Content = "Save", Flyout = new Flyout { Content = "More" } };
+            button.Click += (_, _) => clicks++;
+            var window = Host.Show(button);
+            var primary = button.Part<LibButton>("PrimaryButton");
+            var secondary = button.Part<LibButton>("SecondaryButton");
+            Assert.Equal("Save", primary.Presenter.Content);
+
+            window.MouseMove(Centre(primary, window));
+            Host.Settle();
+            Assert.True(button.Classes.Contains(":primarypointerover"));
+            Assert.Same(button.FindResource("SplitButtonBackgroundPointerOver"), button.Part<Rectangle>("PrimaryBackgroundGrid").Fill);
+            window.MouseDown(Centre(primary, window), MouseButton.Left);
+            window.MouseUp(Centre(primary, window), MouseButton.Left);
+            Assert.Equal(1, clicks);
+
+            window.MouseMove(Centre(secondary, window));
+            window.MouseDown(Centre(secondary, window), MouseButton.Left);
+            window.MouseUp(Centre(secondary, window), MouseButton.Left);
+            Host.Settle();
+            Assert.True(button.Flyout.IsOpen);
+            Assert.True(button.Classes.Contains(":flyoutopen"));
+            Assert.Same(button.FindResource("SplitButtonBackgroundPressed"), button.Part<Rectangle>("SecondaryBackgroundGrid").Fill);
+            Assert.Equal(1, clicks);
         }
 
         [AvaloniaFact]
