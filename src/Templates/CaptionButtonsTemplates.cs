@@ -7,6 +7,7 @@ namespace CompiledAvaloniaXaml
     using Avalonia.Controls.Primitives;
     using Avalonia.Layout;
     using FluentAvalonia.UI.Controls;
+    using Button = Avalonia.Controls.Button;
 
     internal partial class StylesBuilder
     {
