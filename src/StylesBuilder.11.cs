@@ -109,7 +109,7 @@ namespace CompiledAvaloniaXaml {
                     // The template body is deferred, so TemplateBuilder.Build runs once for each
                     // item that applies the template rather than once here. Each item gets its own
                     // visual tree.
-                    template.Content = XamlIlRuntimeHelpers.DeferredTransformationFactoryV2<IControl>(new Func<IServiceProvider, object>(TemplateBuilder.Build), context);
+                    template.Content = XamlIlRuntimeHelpers.DeferredTransformationFactoryV2<Control>(new Func<IServiceProvider, object>(TemplateBuilder.Build), context);
                     context.PopParent();
                     setter.Value = (template);
                 }
@@ -475,7 +475,7 @@ namespace CompiledAvaloniaXaml {
             context.PopParent();
             // The name scope is attached only when the root is a StyledElement. For a plain Styles
             // root this step is skipped, and the names stay in the context's scope.
-            if (rootStyles is global::Avalonia.StyledElement styledElement) { Avalonia.Controls.NameScope.SetNameScope(styledElement, context.AvaloniaNameScope);
+            if ((object)rootStyles is global::Avalonia.StyledElement styledElement) { Avalonia.Controls.NameScope.SetNameScope(styledElement, context.AvaloniaNameScope);
             }
             // Complete seals the name scope once all styles are built, so no more names are
             // registered after loading.

@@ -60,7 +60,7 @@ namespace CompiledAvaloniaXaml
             menuItemStyle.Setters.Add(new global::Avalonia.Styling.Setter() { Property = global::Avalonia.Controls.Primitives.TemplatedControl.CornerRadiusProperty, Value = new global::Avalonia.Markup.Xaml.MarkupExtensions.DynamicResourceExtension("ControlCornerRadius").ProvideValue(context) });
             // The template is stored as a factory, not as a finished tree. Each MenuItem that
             // applies it gets its own copy of the visuals.
-            menuItemStyle.Setters.Add(new global::Avalonia.Styling.Setter() { Property = global::Avalonia.Controls.Primitives.TemplatedControl.TemplateProperty, Value = new global::Avalonia.Markup.Xaml.Templates.ControlTemplate() { Content = global::Avalonia.Markup.Xaml.XamlIl.Runtime.XamlIlRuntimeHelpers.DeferredTransformationFactoryV2<global::Avalonia.Controls.IControl>(new global::System.Func<global::System.IServiceProvider, object>(MenuItemTemplateContent.Build), context) } });
+            menuItemStyle.Setters.Add(new global::Avalonia.Styling.Setter() { Property = global::Avalonia.Controls.Primitives.TemplatedControl.TemplateProperty, Value = new global::Avalonia.Markup.Xaml.Templates.ControlTemplate() { Content = global::Avalonia.Markup.Xaml.XamlIl.Runtime.XamlIlRuntimeHelpers.DeferredTransformationFactoryV2<global::Avalonia.Controls.Control>(new global::System.Func<global::System.IServiceProvider, object>(MenuItemTemplateContent.Build), context) } });
             styles.Add(menuItemStyle);
 
             // Child selector: only a MenuItem whose direct parent is a Menu gets the menu bar
@@ -72,7 +72,7 @@ namespace CompiledAvaloniaXaml
             menuBarItemStyle.Setters.Add(new global::Avalonia.Styling.Setter() { Property = global::Avalonia.Controls.Primitives.TemplatedControl.PaddingProperty, Value = new global::Avalonia.Markup.Xaml.MarkupExtensions.DynamicResourceExtension("MenuBarItemButtonPadding").ProvideValue(context) });
             // The menu bar items swap in their own template, so the template parts styled below
             // may be absent on them.
-            menuBarItemStyle.Setters.Add(new global::Avalonia.Styling.Setter() { Property = global::Avalonia.Controls.Primitives.TemplatedControl.TemplateProperty, Value = new global::Avalonia.Markup.Xaml.Templates.ControlTemplate() { Content = global::Avalonia.Markup.Xaml.XamlIl.Runtime.XamlIlRuntimeHelpers.DeferredTransformationFactoryV2<global::Avalonia.Controls.IControl>(new global::System.Func<global::System.IServiceProvider, object>(MenuBarItemTemplateContent.Build), context) } });
+            menuBarItemStyle.Setters.Add(new global::Avalonia.Styling.Setter() { Property = global::Avalonia.Controls.Primitives.TemplatedControl.TemplateProperty, Value = new global::Avalonia.Markup.Xaml.Templates.ControlTemplate() { Content = global::Avalonia.Markup.Xaml.XamlIl.Runtime.XamlIlRuntimeHelpers.DeferredTransformationFactoryV2<global::Avalonia.Controls.Control>(new global::System.Func<global::System.IServiceProvider, object>(MenuBarItemTemplateContent.Build), context) } });
             styles.Add(menuBarItemStyle);
 
             // This style matches the same elements as the base style and is added after it. Its
@@ -207,7 +207,7 @@ namespace CompiledAvaloniaXaml
             // An item with the :separator pseudo-class gets a separator template in place of the
             // whole entry template. The header, icon and arrow parts styled above are then absent.
             var separatorItemStyle = new global::Avalonia.Styling.Style() { Selector = global::Avalonia.Styling.Selectors.Class(global::Avalonia.Styling.Selectors.OfType(null, typeof(global::Avalonia.Controls.MenuItem)), ":separator") };
-            separatorItemStyle.Setters.Add(new global::Avalonia.Styling.Setter() { Property = global::Avalonia.Controls.Primitives.TemplatedControl.TemplateProperty, Value = new global::Avalonia.Markup.Xaml.Templates.ControlTemplate() { Content = global::Avalonia.Markup.Xaml.XamlIl.Runtime.XamlIlRuntimeHelpers.DeferredTransformationFactoryV2<global::Avalonia.Controls.IControl>(new global::System.Func<global::System.IServiceProvider, object>(MenuItemSeparatorTemplateContent.Build), context) } });
+            separatorItemStyle.Setters.Add(new global::Avalonia.Styling.Setter() { Property = global::Avalonia.Controls.Primitives.TemplatedControl.TemplateProperty, Value = new global::Avalonia.Markup.Xaml.Templates.ControlTemplate() { Content = global::Avalonia.Markup.Xaml.XamlIl.Runtime.XamlIlRuntimeHelpers.DeferredTransformationFactoryV2<global::Avalonia.Controls.Control>(new global::System.Func<global::System.IServiceProvider, object>(MenuItemSeparatorTemplateContent.Build), context) } });
             styles.Add(separatorItemStyle);
 
             var menuSeparatorStyle = new global::Avalonia.Styling.Style();
@@ -229,7 +229,7 @@ namespace CompiledAvaloniaXaml
             // A separator cannot take focus, so keyboard navigation through the menu moves past
             // it.
             separatorStyle.Setters.Add(new global::Avalonia.Styling.Setter() { Property = global::Avalonia.Input.InputElement.FocusableProperty, Value = false });
-            separatorStyle.Setters.Add(new global::Avalonia.Styling.Setter() { Property = global::Avalonia.Controls.Primitives.TemplatedControl.TemplateProperty, Value = new global::Avalonia.Markup.Xaml.Templates.ControlTemplate() { Content = global::Avalonia.Markup.Xaml.XamlIl.Runtime.XamlIlRuntimeHelpers.DeferredTransformationFactoryV2<global::Avalonia.Controls.IControl>(new global::System.Func<global::System.IServiceProvider, object>(SeparatorTemplateContent.Build), context) } });
+            separatorStyle.Setters.Add(new global::Avalonia.Styling.Setter() { Property = global::Avalonia.Controls.Primitives.TemplatedControl.TemplateProperty, Value = new global::Avalonia.Markup.Xaml.Templates.ControlTemplate() { Content = global::Avalonia.Markup.Xaml.XamlIl.Runtime.XamlIlRuntimeHelpers.DeferredTransformationFactoryV2<global::Avalonia.Controls.Control>(new global::System.Func<global::System.IServiceProvider, object>(SeparatorTemplateContent.Build), context) } });
             styles.Add(separatorStyle);
             // Closes the push made at the start. After this no parent should remain on the context
             // for this styles root.

@@ -57,11 +57,11 @@ namespace CompiledAvaloniaXaml {
                     context.PopParent();
                 }
 ;
-                __style_setters_parentStack.Setters.Add((global::Avalonia.Styling.ISetter)__styleSetter);
+                __style_setters_parentStack.Setters.Add((global::Avalonia.Styling.SetterBase)__styleSetter);
                 // Keeps the menu bar out of the Tab order. Keyboard focus skips it when tabbing
                 // through a window.
                 __styleSetter = new global::Avalonia.Styling.Setter { Property = global::Avalonia.Input.KeyboardNavigation.IsTabStopProperty, Value = false };
-                __style_setters_parentStack.Setters.Add((global::Avalonia.Styling.ISetter)__styleSetter);
+                __style_setters_parentStack.Setters.Add((global::Avalonia.Styling.SetterBase)__styleSetter);
 
                 __styleSetter = new global::Avalonia.Styling.Setter();
                 var __styleSetter_parentStack_1 = (__styleSetter);
@@ -80,12 +80,12 @@ namespace CompiledAvaloniaXaml {
                     context.PopParent();
                 }
 ;
-                __style_setters_parentStack.Setters.Add((global::Avalonia.Styling.ISetter)__styleSetter);
+                __style_setters_parentStack.Setters.Add((global::Avalonia.Styling.SetterBase)__styleSetter);
                 // The template content is not built here. The deferred factory runs
                 // MenuTemplateClosure.Build each time a Menu applies the template, so every Menu
                 // gets its own visual tree. The context is captured for that later build.
-                __styleSetter = new global::Avalonia.Styling.Setter { Property = global::Avalonia.Controls.Primitives.TemplatedControl.TemplateProperty, Value = new global::Avalonia.Markup.Xaml.Templates.ControlTemplate() { Content = global::Avalonia.Markup.Xaml.XamlIl.Runtime.XamlIlRuntimeHelpers.DeferredTransformationFactoryV2<global::Avalonia.Controls.IControl>(new global::System.Func<global::System.IServiceProvider, object>(MenuTemplateClosure.Build), (global::System.IServiceProvider)context) } };
-                __style_setters_parentStack.Setters.Add((global::Avalonia.Styling.ISetter)__styleSetter);
+                __styleSetter = new global::Avalonia.Styling.Setter { Property = global::Avalonia.Controls.Primitives.TemplatedControl.TemplateProperty, Value = new global::Avalonia.Markup.Xaml.Templates.ControlTemplate() { Content = global::Avalonia.Markup.Xaml.XamlIl.Runtime.XamlIlRuntimeHelpers.DeferredTransformationFactoryV2<global::Avalonia.Controls.Control>(new global::System.Func<global::System.IServiceProvider, object>(MenuTemplateClosure.Build), (global::System.IServiceProvider)context) } };
+                __style_setters_parentStack.Setters.Add((global::Avalonia.Styling.SetterBase)__styleSetter);
                 context.PopParent();
             }
 ;
@@ -143,7 +143,7 @@ namespace CompiledAvaloniaXaml {
                     // This is deferred like the other templates.
                     // NativeMenuBarTemplateClosure.Build runs per templated control, with this
                     // context as its parent.
-                    __ct_parentStack.Content = (object)global::Avalonia.Markup.Xaml.XamlIl.Runtime.XamlIlRuntimeHelpers.DeferredTransformationFactoryV2<global::Avalonia.Controls.IControl>(new global::System.Func<global::System.IServiceProvider, object>(NativeMenuBarTemplateClosure.Build), (global::System.IServiceProvider)context);
+                    __ct_parentStack.Content = (object)global::Avalonia.Markup.Xaml.XamlIl.Runtime.XamlIlRuntimeHelpers.DeferredTransformationFactoryV2<global::Avalonia.Controls.Control>(new global::System.Func<global::System.IServiceProvider, object>(NativeMenuBarTemplateClosure.Build), (global::System.IServiceProvider)context);
                     context.PopParent();
                 }
 ;
@@ -153,7 +153,7 @@ namespace CompiledAvaloniaXaml {
                 context.PopParent();
             }
 ;
-            __style_parentStackLocal_0.Setters.Add((global::Avalonia.Styling.ISetter)__styleSetter);
+            __style_parentStackLocal_0.Setters.Add((global::Avalonia.Styling.SetterBase)__styleSetter);
             context.PopParent();
             global::Avalonia.StyledElement __style_nameScope_target;
             if ((__style_nameScope_target = (object)__parentStack as global::Avalonia.StyledElement) != null) {
@@ -168,15 +168,6 @@ namespace CompiledAvaloniaXaml {
         public static global::Avalonia.Styling.Style BuildNativeMenuBarStyle(global::System.IServiceProvider __avalonia_xaml_service_provider) {
             global::Avalonia.Styling.Style __root = new global::Avalonia.Styling.Style();
             PopulateNativeMenuBarStyle(__avalonia_xaml_service_provider, __root);
-            return __root;
-        }
-
-        /// <summary>
-        /// Creates and fills a new Styles from PopulateSharedStyles.
-        /// </summary>
-        public static global::Avalonia.Styling.Styles BuildSharedStyles(global::System.IServiceProvider __avalonia_xaml_service_provider) {
-            global::Avalonia.Styling.Styles __root = new global::Avalonia.Styling.Styles();
-            PopulateSharedStyles(__avalonia_xaml_service_provider, __root);
             return __root;
         }
 
@@ -215,7 +206,7 @@ namespace CompiledAvaloniaXaml {
                     context.PopParent();
                 }
 ;
-                __style_setters_parentStack.Setters.Add((global::Avalonia.Styling.ISetter)__styleSetter);
+                __style_setters_parentStack.Setters.Add((global::Avalonia.Styling.SetterBase)__styleSetter);
 
                 __styleSetter = new global::Avalonia.Styling.Setter();
                 var __styleSetter_parentStack_1 = (__styleSetter);
@@ -230,7 +221,7 @@ namespace CompiledAvaloniaXaml {
                     context.PopParent();
                 }
 ;
-                __style_setters_parentStack.Setters.Add((global::Avalonia.Styling.ISetter)__styleSetter);
+                __style_setters_parentStack.Setters.Add((global::Avalonia.Styling.SetterBase)__styleSetter);
 
                 __styleSetter = new global::Avalonia.Styling.Setter();
                 var __styleSetter_parentStack_2 = (__styleSetter);
@@ -245,7 +236,7 @@ namespace CompiledAvaloniaXaml {
                     context.PopParent();
                 }
 ;
-                __style_setters_parentStack.Setters.Add((global::Avalonia.Styling.ISetter)__styleSetter);
+                __style_setters_parentStack.Setters.Add((global::Avalonia.Styling.SetterBase)__styleSetter);
 
                 __styleSetter = new global::Avalonia.Styling.Setter();
                 var __styleSetter_parentStack_3 = (__styleSetter);
@@ -260,7 +251,7 @@ namespace CompiledAvaloniaXaml {
                     context.PopParent();
                 }
 ;
-                __style_setters_parentStack.Setters.Add((global::Avalonia.Styling.ISetter)__styleSetter);
+                __style_setters_parentStack.Setters.Add((global::Avalonia.Styling.SetterBase)__styleSetter);
 
                 __styleSetter = new global::Avalonia.Styling.Setter();
                 var __styleSetter_parentStack_4 = (__styleSetter);
@@ -277,7 +268,7 @@ namespace CompiledAvaloniaXaml {
                     context.PopParent();
                 }
 ;
-                __style_setters_parentStack.Setters.Add((global::Avalonia.Styling.ISetter)__styleSetter);
+                __style_setters_parentStack.Setters.Add((global::Avalonia.Styling.SetterBase)__styleSetter);
 
                 __styleSetter = new global::Avalonia.Styling.Setter();
                 var __styleSetter_parentStack_5 = (__styleSetter);
@@ -292,7 +283,7 @@ namespace CompiledAvaloniaXaml {
                     context.PopParent();
                 }
 ;
-                __style_setters_parentStack.Setters.Add((global::Avalonia.Styling.ISetter)__styleSetter);
+                __style_setters_parentStack.Setters.Add((global::Avalonia.Styling.SetterBase)__styleSetter);
 
                 __styleSetter = new global::Avalonia.Styling.Setter();
                 var __styleSetter_parentStack_6 = (__styleSetter);
@@ -307,7 +298,7 @@ namespace CompiledAvaloniaXaml {
                     context.PopParent();
                 }
 ;
-                __style_setters_parentStack.Setters.Add((global::Avalonia.Styling.ISetter)__styleSetter);
+                __style_setters_parentStack.Setters.Add((global::Avalonia.Styling.SetterBase)__styleSetter);
 
                 __styleSetter = new global::Avalonia.Styling.Setter();
                 var __styleSetter_parentStack_7 = (__styleSetter);
@@ -322,7 +313,7 @@ namespace CompiledAvaloniaXaml {
                     context.PopParent();
                 }
 ;
-                __style_setters_parentStack.Setters.Add((global::Avalonia.Styling.ISetter)__styleSetter);
+                __style_setters_parentStack.Setters.Add((global::Avalonia.Styling.SetterBase)__styleSetter);
 
                 __styleSetter = new global::Avalonia.Styling.Setter();
                 var __styleSetter_parentStack_8 = (__styleSetter);
@@ -340,7 +331,7 @@ namespace CompiledAvaloniaXaml {
                     context.PopParent();
                 }
 ;
-                __style_setters_parentStack.Setters.Add((global::Avalonia.Styling.ISetter)__styleSetter);
+                __style_setters_parentStack.Setters.Add((global::Avalonia.Styling.SetterBase)__styleSetter);
                 __styleSetter = new global::Avalonia.Styling.Setter();
                 var __styleSetter_parentStack_9 = (__styleSetter);
                 {
@@ -353,7 +344,7 @@ namespace CompiledAvaloniaXaml {
                         context.PushParent(__ct_parentStack);
                         // NumericUpDownTemplateClosure.Build produces the visual tree for each
                         // NumericUpDown when its template is applied.
-                        __ct_parentStack.Content = (object)global::Avalonia.Markup.Xaml.XamlIl.Runtime.XamlIlRuntimeHelpers.DeferredTransformationFactoryV2<global::Avalonia.Controls.IControl>(new global::System.Func<global::System.IServiceProvider, object>(NumericUpDownTemplateClosure.Build), (global::System.IServiceProvider)context);
+                        __ct_parentStack.Content = (object)global::Avalonia.Markup.Xaml.XamlIl.Runtime.XamlIlRuntimeHelpers.DeferredTransformationFactoryV2<global::Avalonia.Controls.Control>(new global::System.Func<global::System.IServiceProvider, object>(NumericUpDownTemplateClosure.Build), (global::System.IServiceProvider)context);
                         context.PopParent();
                     }
 ;
@@ -364,7 +355,7 @@ namespace CompiledAvaloniaXaml {
                 // The template setter is added last, after the other setters. Setter order within
                 // one style does not change which values apply, since each sets a different
                 // property.
-                __style_setters_parentStack.Setters.Add((global::Avalonia.Styling.ISetter)__styleSetter);
+                __style_setters_parentStack.Setters.Add((global::Avalonia.Styling.SetterBase)__styleSetter);
                 context.PopParent();
             }
 ;
@@ -412,7 +403,7 @@ namespace CompiledAvaloniaXaml {
                 context.PopParent();
             }
 ;
-            __style_setters_parentStack.Setters.Add((global::Avalonia.Styling.ISetter)__styleSetter);
+            __style_setters_parentStack.Setters.Add((global::Avalonia.Styling.SetterBase)__styleSetter);
             __styleSetter = new global::Avalonia.Styling.Setter();
             var __styleSetter_parentStack_1 = (__styleSetter);
             {
@@ -428,11 +419,11 @@ namespace CompiledAvaloniaXaml {
                 context.PopParent();
             }
 ;
-            __style_setters_parentStack.Setters.Add((global::Avalonia.Styling.ISetter)__styleSetter);
+            __style_setters_parentStack.Setters.Add((global::Avalonia.Styling.SetterBase)__styleSetter);
             // This setter is added through the root-style alias, which is the same object as the
             // setters alias used above.
-            __styleSetter = new global::Avalonia.Styling.Setter { Property = global::Avalonia.Controls.Primitives.TemplatedControl.TemplateProperty, Value = new global::Avalonia.Markup.Xaml.Templates.ControlTemplate() { Content = global::Avalonia.Markup.Xaml.XamlIl.Runtime.XamlIlRuntimeHelpers.DeferredTransformationFactoryV2<global::Avalonia.Controls.IControl>(new global::System.Func<global::System.IServiceProvider, object>(OverlayPopupHostTemplateClosure.Build), (global::System.IServiceProvider)context) } };
-            __style_parentStackLocal_0.Setters.Add((global::Avalonia.Styling.ISetter)__styleSetter);
+            __styleSetter = new global::Avalonia.Styling.Setter { Property = global::Avalonia.Controls.Primitives.TemplatedControl.TemplateProperty, Value = new global::Avalonia.Markup.Xaml.Templates.ControlTemplate() { Content = global::Avalonia.Markup.Xaml.XamlIl.Runtime.XamlIlRuntimeHelpers.DeferredTransformationFactoryV2<global::Avalonia.Controls.Control>(new global::System.Func<global::System.IServiceProvider, object>(OverlayPopupHostTemplateClosure.Build), (global::System.IServiceProvider)context) } };
+            __style_parentStackLocal_0.Setters.Add((global::Avalonia.Styling.SetterBase)__styleSetter);
             context.PopParent();
             global::Avalonia.StyledElement __style_nameScope_target;
             if ((__style_nameScope_target = (object)__parentStack as global::Avalonia.StyledElement) != null) {
@@ -471,12 +462,12 @@ namespace CompiledAvaloniaXaml {
                 // Asks the platform for a transparent popup window. Together with the null
                 // background below, the corners outside the rounded template can show through
                 // where the platform supports it.
-                global::Avalonia.Styling.Setter __styleSetter = new global::Avalonia.Styling.Setter { Property = global::Avalonia.Controls.TopLevel.TransparencyLevelHintProperty, Value = global::Avalonia.Controls.WindowTransparencyLevel.Transparent };
-                __style_setters_parentStack.Setters.Add((global::Avalonia.Styling.ISetter)__styleSetter);
+                global::Avalonia.Styling.Setter __styleSetter = new global::Avalonia.Styling.Setter { Property = global::Avalonia.Controls.TopLevel.TransparencyLevelHintProperty, Value = new[] { global::Avalonia.Controls.WindowTransparencyLevel.Transparent } };
+                __style_setters_parentStack.Setters.Add((global::Avalonia.Styling.SetterBase)__styleSetter);
                 // The background is set to null, not a transparent brush. The popup root then
                 // paints no background of its own, and only its template draws.
                 __styleSetter = new global::Avalonia.Styling.Setter { Property = global::Avalonia.Controls.Primitives.TemplatedControl.BackgroundProperty, Value = null };
-                __style_setters_parentStack.Setters.Add((global::Avalonia.Styling.ISetter)__styleSetter);
+                __style_setters_parentStack.Setters.Add((global::Avalonia.Styling.SetterBase)__styleSetter);
 
                 __styleSetter = new global::Avalonia.Styling.Setter();
                 var __styleSetter_parentStack_2 = (__styleSetter);
@@ -493,11 +484,11 @@ namespace CompiledAvaloniaXaml {
                     context.PopParent();
                 }
 ;
-                __style_setters_parentStack.Setters.Add((global::Avalonia.Styling.ISetter)__styleSetter);
+                __style_setters_parentStack.Setters.Add((global::Avalonia.Styling.SetterBase)__styleSetter);
                 // PopupRootTemplateClosure.Build makes each popup root's visual tree when the
                 // template is applied.
-                __styleSetter = new global::Avalonia.Styling.Setter { Property = global::Avalonia.Controls.Primitives.TemplatedControl.TemplateProperty, Value = new global::Avalonia.Markup.Xaml.Templates.ControlTemplate() { Content = global::Avalonia.Markup.Xaml.XamlIl.Runtime.XamlIlRuntimeHelpers.DeferredTransformationFactoryV2<global::Avalonia.Controls.IControl>(new global::System.Func<global::System.IServiceProvider, object>(PopupRootTemplateClosure.Build), (global::System.IServiceProvider)context) } };
-                __style_setters_parentStack.Setters.Add((global::Avalonia.Styling.ISetter)__styleSetter);
+                __styleSetter = new global::Avalonia.Styling.Setter { Property = global::Avalonia.Controls.Primitives.TemplatedControl.TemplateProperty, Value = new global::Avalonia.Markup.Xaml.Templates.ControlTemplate() { Content = global::Avalonia.Markup.Xaml.XamlIl.Runtime.XamlIlRuntimeHelpers.DeferredTransformationFactoryV2<global::Avalonia.Controls.Control>(new global::System.Func<global::System.IServiceProvider, object>(PopupRootTemplateClosure.Build), (global::System.IServiceProvider)context) } };
+                __style_setters_parentStack.Setters.Add((global::Avalonia.Styling.SetterBase)__styleSetter);
                 context.PopParent();
             }
 ;
@@ -516,24 +507,6 @@ namespace CompiledAvaloniaXaml {
         public static global::Avalonia.Styling.Styles BuildPopupRootStyles(global::System.IServiceProvider __avalonia_xaml_service_provider) {
             global::Avalonia.Styling.Styles __root = new global::Avalonia.Styling.Styles();
             PopulatePopupRootStyles(__avalonia_xaml_service_provider, __root);
-            return __root;
-        }
-
-        /// <summary>
-        /// Creates and fills a new Styles from PopulatePendingStyles.
-        /// </summary>
-        public static global::Avalonia.Styling.Styles BuildPendingStyles(global::System.IServiceProvider __avalonia_xaml_service_provider) {
-            global::Avalonia.Styling.Styles __root = new global::Avalonia.Styling.Styles();
-            PopulatePendingStyles(__avalonia_xaml_service_provider, __root);
-            return __root;
-        }
-
-        /// <summary>
-        /// Creates and fills a new Styles from PopulateDeferredStyles.
-        /// </summary>
-        public static global::Avalonia.Styling.Styles BuildDeferredStyles(global::System.IServiceProvider __avalonia_xaml_service_provider) {
-            global::Avalonia.Styling.Styles __root = new global::Avalonia.Styling.Styles();
-            PopulateDeferredStyles(__avalonia_xaml_service_provider, __root);
             return __root;
         }
     }
