@@ -47,7 +47,7 @@ namespace CompiledAvaloniaXaml
                             __context.ProvideTargetProperty = null;
                         }
                         __context.PopParent();
-                        global::Avalonia.Styling.ISetter __value3;
+                        global::Avalonia.Styling.SetterBase __value3;
                         __value3 = __self4;
                         __self3.Setters.Add(__value3);
                     }
@@ -64,7 +64,7 @@ namespace CompiledAvaloniaXaml
                             __context.ProvideTargetProperty = null;
                         }
                         __context.PopParent();
-                        global::Avalonia.Styling.ISetter __value3;
+                        global::Avalonia.Styling.SetterBase __value3;
                         __value3 = __self4;
                         __self3.Setters.Add(__value3);
                     }
@@ -79,15 +79,15 @@ namespace CompiledAvaloniaXaml
                                 // The template body is not built here; the closure runs each time
                                 // a separator applies its template, so each control gets its own
                                 // visual tree.
-                                __self5.Content = global::Avalonia.Markup.Xaml.XamlIl.Runtime.XamlIlRuntimeHelpers.DeferredTransformationFactoryV2<global::Avalonia.Controls.IControl>(new global::System.Func<global::System.IServiceProvider, object>(ControlTemplateClosure.Build), __context);
+                                __self5.Content = global::Avalonia.Markup.Xaml.XamlIl.Runtime.XamlIlRuntimeHelpers.DeferredTransformationFactoryV2<global::Avalonia.Controls.Control>(new global::System.Func<global::System.IServiceProvider, object>(ControlTemplateClosure.Build), __context);
                             }
                             __context.PopParent();
-                            global::Avalonia.Styling.ITemplate __value3;
+                            object __value3;
                             __value3 = __self5;
                             __self4.Value = __value3;
                         }
                         __context.PopParent();
-                        global::Avalonia.Styling.ISetter __value4;
+                        global::Avalonia.Styling.SetterBase __value4;
                         __value4 = __self4;
                         __self3.Setters.Add(__value4);
                     }

@@ -176,7 +176,7 @@ namespace StylesLibrary.Tests
         public void BackButtonShowsItsGlyphAndRecoloursRootOnPointerOver()
         {
             foreach (var styles in new[] { StylesBuilder.CreateNormalStyles(Host.Services), StylesBuilder.CreateHoverStyles(Host.Services),
-                StylesBuilder.CreatePressedStyles(Host.Services), StylesBuilder.CreateDisabledStyles(Host.Services) })
+                StylesBuilder.CreatePressedStyles(Host.Services), StylesBuilder.CreateDisabledStyles(Host.Services), StylesBuilder.BuildStyles5(Host.Services) })
             {
                 using var _ = Host.AddStyles(styles);
                 var button = new LibButton { Classes = { "NavigationBackButtonNormalStyle" } };

@@ -66,6 +66,26 @@ namespace StylesLibrary.Tests
         }
 
         [AvaloniaFact]
+        public void MenuFlyoutSeparatorDrawsItsLineInAMenuFlyout()
+        {
+            using var basic = Host.AddStyles(StylesBuilder.BuildBasicStyles(Host.Services));
+            using var _ = Host.AddStyles(StylesBuilder.LoadStyles(Host.Services));
+            var separator = new MenuFlyoutSeparator();
+            var button = new Button { Content = "More", Flyout = new MenuFlyout { Items = { new MenuItem { Header = "Cut" }, separator, new MenuItem { Header = "Copy" } } } };
+            var window = Host.Show(new StackPanel { Children = { button } });
+            // The theme lacks the line's brush: the app gives it.
+            window.Resources["MenuFlyoutSeparatorBackground"] = Brushes.Gray;
+            Click(window, button);
+
+            Assert.IsAssignableFrom<MenuFlyoutPresenter>(separator.Parent);
+            var line = separator.TemplateChildren<Border>().Single();
+            Assert.Same(Brushes.Gray, line.Background);
+            Assert.Equal(new Thickness(-4, 1, -4, 1), line.Margin);
+            Assert.Equal(1, line.Bounds.Height);
+            Assert.True(line.Bounds.Width > 0 && line.IsEffectivelyVisible);
+        }
+
+        [AvaloniaFact]
         public void MenuIsFortyHighWithItsItemsInARow()
         {
             using var _ = Host.AddStyles(StylesBuilder.BuildMenuStyles(Host.Services));
