@@ -1,10 +1,12 @@
 using System.Linq;
 using Avalonia;
 using Avalonia.Controls;
+using Avalonia.Controls.Notifications;
 using Avalonia.Controls.Presenters;
 using Avalonia.Controls.Primitives;
 using Avalonia.Headless.XUnit;
 using Avalonia.Layout;
+using Avalonia.Markup.Xaml.Templates;
 using Avalonia.Media;
 using Avalonia.VisualTree;
 using CompiledAvaloniaXaml;
@@ -15,6 +17,77 @@ namespace StylesLibrary.Tests
 {
     public class CommandBarAndWindowTests
     {
+        [AvaloniaFact]
+        public void UserControlShowsContentThroughItsPresenter()
+        {
+            using var _ = Host.AddStyles(StylesBuilder.CreateUserControlStyle(Host.Services));
+            var control = new UserControl { Content = "Mine" };
+            Host.Show(control);
+
+            Assert.IsType<ControlTemplate>(control.Template);
+            Assert.Same(control.Part<ContentPresenter>("PART_ContentPresenter"), control.Presenter);
+            Assert.Equal("Mine", Assert.IsType<TextBlock>(control.Presenter.Child).Text);
+        }
+
+        [AvaloniaFact]
+        public void NotificationLandsInItemsPlacedByThePosition()
+        {
+            using var _ = Host.AddStyles(StylesBuilder.CreateWindowNotificationManagerStyles(Host.Services));
+            var window = Host.Show(new TextBlock());
+            var manager = new WindowNotificationManager(window) { Position = NotificationPosition.BottomRight };
+            Host.Settle();
+            manager.Show(new Notification("Saved", "All changes are saved"));
+            Host.Settle();
+
+            var items = manager.Part<ReversibleStackPanel>("PART_Items");
+            var card = Assert.IsType<NotificationCard>(Assert.Single(items.Children));
+            Assert.Contains(card.GetVisualDescendants().OfType<TextBlock>(), t => t.Text == "Saved" && t.IsEffectivelyVisible);
+            Assert.True(items.ReverseOrder);
+            Assert.Equal((HorizontalAlignment.Right, VerticalAlignment.Bottom), (items.HorizontalAlignment, items.VerticalAlignment));
+
+            manager.Position = NotificationPosition.TopLeft;
+            Host.Settle();
+            Assert.False(items.ReverseOrder);
+            Assert.Equal((HorizontalAlignment.Left, VerticalAlignment.Top), (items.HorizontalAlignment, items.VerticalAlignment));
+        }
+
+        [AvaloniaFact]
+        public void WindowShowsContentOverItsBackgroundAndOpensOverlayPopups()
+        {
+            using var _ = Host.AddStyles(StylesBuilder.CreateWindowStyles(Host.Services));
+            var overlay = new TextBlock { Text = "Overlay" };
+            var popup = new Popup { Child = overlay, ShouldUseOverlayLayer = true };
+            var content = new StackPanel { Children = { new TextBlock { Text = "Body" }, popup } };
+            var window = Host.Show(content);
+            window.Resources["ApplicationPageBackgroundThemeBrush"] = Brushes.Green;
+            Host.Settle();
+
+            Assert.IsType<ControlTemplate>(window.Template);
+            Assert.Same(content, window.Presenter.Child);
+            Assert.Same(Brushes.Green, window.Background);
+            Assert.Same(Brushes.Green, window.Presenter.Background);
+
+            popup.IsOpen = true;
+            Host.Settle();
+            Assert.True(overlay.IsEffectivelyVisible);
+            Assert.Contains(OverlayLayer.GetOverlayLayer(window), overlay.GetVisualAncestors());
+        }
+
+        [AvaloniaFact]
+        public void ColorPickerButtonSwatchShowsItsColour()
+        {
+            using var _ = Host.AddStyles(StylesBuilder.CreateColorPickerButtonStyles(Host.Services));
+            var button = new ColorPickerButton { Color = Colors.Red };
+            Host.Show(button);
+            var swatch = button.TemplateChildren<Border>().Single();
+            Assert.Equal(Colors.Red, Assert.IsAssignableFrom<ISolidColorBrush>(swatch.Background).Color);
+            Assert.Equal(new Size(50, 40), swatch.Bounds.Size);
+
+            button.Color = Colors.Blue;
+            Host.Settle();
+            Assert.Equal(Colors.Blue, Assert.IsAssignableFrom<ISolidColorBrush>(swatch.Background).Color);
+        }
+
         [AvaloniaFact]
         public void CommandBarElementContainerShowsItsContent()
         {
