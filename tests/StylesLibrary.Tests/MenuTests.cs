@@ -31,38 +31,41 @@ namespace StylesLibrary.Tests
         [AvaloniaFact]
         public void MenuItemStylesOpenSubmenusAndStyleTheirItems()
         {
-            using var _ = Host.AddStyles(StylesBuilder.BuildBasicStyles(Host.Services));
-            var open = new MenuItem { Header = "Open" };
-            var separator = new MenuItem { Header = "-" };
-            var recent = new MenuItem { Header = "Recent", Items = { new MenuItem { Header = "a.txt" } } };
-            var file = new MenuItem { Header = "File", Items = { open, separator, recent } };
-            var window = Host.Show(new StackPanel { Children = { new Menu { Items = { file } } } });
-            // The theme lacks these keys: the app gives them, and a transparent item takes the pointer.
-            window.Resources["MenuBarItemBackground"] = Brushes.Transparent;
-            window.Resources["MenuBarItemBackgroundPointerOver"] = Brushes.Red;
+            foreach (var styles in new[] { StylesBuilder.BuildBasicStyles(Host.Services), StylesBuilder.CreateBasicStyles(Host.Services) })
+            {
+                using var _ = Host.AddStyles(styles);
+                var open = new MenuItem { Header = "Open" };
+                var separator = new MenuItem { Header = "-" };
+                var recent = new MenuItem { Header = "Recent", Items = { new MenuItem { Header = "a.txt" } } };
+                var file = new MenuItem { Header = "File", Items = { open, separator, recent } };
+                var window = Host.Show(new StackPanel { Children = { new Menu { Items = { file } } } });
+                // The theme lacks these keys: the app gives them, and a transparent item takes the pointer.
+                window.Resources["MenuBarItemBackground"] = Brushes.Transparent;
+                window.Resources["MenuBarItemBackgroundPointerOver"] = Brushes.Red;
 
-            Click(window, file);
-            Assert.True(file.IsSubMenuOpen);
-            Assert.True(file.Part<Popup>("PART_Popup").IsOpen);
-            // Headless popups live in the window's overlay layer.
-            Assert.Same(window, open.GetVisualRoot());
-            Assert.Equal("Open", open.Part<ContentPresenter>("PART_HeaderPresenter").Content);
-            Assert.False(open.Part<SymbolIcon>("PART_ChevronPath").IsVisible);
-            Assert.True(recent.Part<SymbolIcon>("PART_ChevronPath").IsVisible);
-            var line = Assert.IsType<Separator>(separator.TemplateChildren<Control>().First());
-            Assert.Equal(1, line.Bounds.Height);
+                Click(window, file);
+                Assert.True(file.IsSubMenuOpen);
+                Assert.True(file.Part<Popup>("PART_Popup").IsOpen);
+                // Headless popups live in the window's overlay layer.
+                Assert.Same(window, open.GetVisualRoot());
+                Assert.Equal("Open", open.Part<ContentPresenter>("PART_HeaderPresenter").Content);
+                Assert.False(open.Part<SymbolIcon>("PART_ChevronPath").IsVisible);
+                Assert.True(recent.Part<SymbolIcon>("PART_ChevronPath").IsVisible);
+                var line = Assert.IsType<Separator>(separator.TemplateChildren<Control>().First());
+                Assert.Equal(1, line.Bounds.Height);
 
-            open.IsSelected = true;
-            Host.Settle();
-            Assert.Same(Brushes.Red, open.Part<Border>("PART_LayoutRoot").Background);
+                open.IsSelected = true;
+                Host.Settle();
+                Assert.Same(Brushes.Red, open.Part<Border>("PART_LayoutRoot").Background);
 
-            Click(window, recent);
-            Assert.True(recent.IsSubMenuOpen);
-            Assert.Same(window, ((MenuItem)recent.Items.Single()).GetVisualRoot());
+                Click(window, recent);
+                Assert.True(recent.IsSubMenuOpen);
+                Assert.Same(window, ((MenuItem)recent.Items.Single()).GetVisualRoot());
 
-            Click(window, file);
-            Assert.False(file.IsSubMenuOpen);
-            Assert.False(file.Part<Popup>("PART_Popup").IsOpen);
+                Click(window, file);
+                Assert.False(file.IsSubMenuOpen);
+                Assert.False(file.Part<Popup>("PART_Popup").IsOpen);
+            }
         }
 
         [AvaloniaFact]
