@@ -45,10 +45,7 @@ namespace CompiledAvaloniaXaml
                     },
                 },
             }.Named(sp, "Root")
-                .Bound(Border.BackgroundProperty, TemplatedControl.BackgroundProperty)
-                .Bound(Border.BorderBrushProperty, TemplatedControl.BorderBrushProperty)
-                .Bound(Border.BorderThicknessProperty, TemplatedControl.BorderThicknessProperty)
-                .Bound(Border.CornerRadiusProperty, TemplatedControl.CornerRadiusProperty);
+                .BoundSurface();
         }
 
         /// <summary>Hyperlink button: one presenter named ContentPresenter draws it all.</summary>

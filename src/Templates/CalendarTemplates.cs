@@ -55,10 +55,7 @@ namespace CompiledAvaloniaXaml
                             .Named(sp, "PART_YearView").Set(Grid.RowProperty, 1),
                     },
                 },
-            }.Bound(Border.BackgroundProperty, TemplatedControl.BackgroundProperty)
-                .Bound(Border.BorderBrushProperty, TemplatedControl.BorderBrushProperty)
-                .Bound(Border.BorderThicknessProperty, TemplatedControl.BorderThicknessProperty)
-                .Bound(Border.CornerRadiusProperty, TemplatedControl.CornerRadiusProperty);
+            }.BoundSurface();
         }
 
         /// <summary>A week-day title: the day name CalendarItem gives as the data context.</summary>

@@ -48,10 +48,7 @@ namespace CompiledAvaloniaXaml
                         Children = { box, presenter },
                     },
                 }.Named(sp, "Root")
-                    .Bound(Border.BackgroundProperty, TemplatedControl.BackgroundProperty)
-                    .Bound(Border.BorderBrushProperty, TemplatedControl.BorderBrushProperty)
-                    .Bound(Border.BorderThicknessProperty, TemplatedControl.BorderThicknessProperty)
-                    .Bound(Border.CornerRadiusProperty, TemplatedControl.CornerRadiusProperty);
+                    .BoundSurface();
             }
         }
     }

@@ -21,10 +21,7 @@ namespace CompiledAvaloniaXaml
                     Content = new ItemsPresenter().Named(sp, "PART_ItemsPresenter").Bound(ItemsPresenter.ItemsPanelProperty, ItemsControl.ItemsPanelProperty),
                 }.Bound(ScrollViewer.HorizontalScrollBarVisibilityProperty, ScrollViewer.HorizontalScrollBarVisibilityProperty)
                     .Bound(ScrollViewer.VerticalScrollBarVisibilityProperty, ScrollViewer.VerticalScrollBarVisibilityProperty),
-            }.Bound(Border.BackgroundProperty, TemplatedControl.BackgroundProperty)
-                .Bound(Border.BorderBrushProperty, TemplatedControl.BorderBrushProperty)
-                .Bound(Border.BorderThicknessProperty, TemplatedControl.BorderThicknessProperty)
-                .Bound(Border.CornerRadiusProperty, TemplatedControl.CornerRadiusProperty)
+            }.BoundSurface()
                 .Bound(Decorator.PaddingProperty, TemplatedControl.PaddingProperty);
         }
 

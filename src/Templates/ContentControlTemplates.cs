@@ -42,10 +42,7 @@ namespace CompiledAvaloniaXaml
             public static object Build(IServiceProvider sp) => new Border
             {
                 Child = new ItemsPresenter().Named(sp, "PART_ItemsPresenter").Bound(ItemsPresenter.ItemsPanelProperty, ItemsControl.ItemsPanelProperty),
-            }.Bound(Border.BackgroundProperty, TemplatedControl.BackgroundProperty)
-                .Bound(Border.BorderBrushProperty, TemplatedControl.BorderBrushProperty)
-                .Bound(Border.BorderThicknessProperty, TemplatedControl.BorderThicknessProperty)
-                .Bound(Border.CornerRadiusProperty, TemplatedControl.CornerRadiusProperty)
+            }.BoundSurface()
                 .Bound(Decorator.PaddingProperty, TemplatedControl.PaddingProperty);
         }
 

@@ -87,10 +87,7 @@ namespace CompiledAvaloniaXaml
         internal static class GridSplitterTemplateContent
         {
             public static object Build(IServiceProvider sp) => new Border()
-                .Bound(Border.BackgroundProperty, TemplatedControl.BackgroundProperty)
-                .Bound(Border.BorderBrushProperty, TemplatedControl.BorderBrushProperty)
-                .Bound(Border.BorderThicknessProperty, TemplatedControl.BorderThicknessProperty)
-                .Bound(Border.CornerRadiusProperty, TemplatedControl.CornerRadiusProperty);
+                .BoundSurface();
         }
     }
 }

@@ -14,10 +14,7 @@ namespace CompiledAvaloniaXaml
             Child = scroller
                 .Bound(ScrollViewer.HorizontalScrollBarVisibilityProperty, ScrollViewer.HorizontalScrollBarVisibilityProperty)
                 .Bound(ScrollViewer.VerticalScrollBarVisibilityProperty, ScrollViewer.VerticalScrollBarVisibilityProperty),
-        }.Bound(Border.BackgroundProperty, TemplatedControl.BackgroundProperty)
-            .Bound(Border.BorderBrushProperty, TemplatedControl.BorderBrushProperty)
-            .Bound(Border.BorderThicknessProperty, TemplatedControl.BorderThicknessProperty)
-            .Bound(Border.CornerRadiusProperty, TemplatedControl.CornerRadiusProperty);
+        }.BoundSurface();
 
         /// <summary>FlyoutPresenter: its content, padded, in the scrolling surface.</summary>
         internal static class FlyoutPresenterTemplateBuilder

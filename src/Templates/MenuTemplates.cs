@@ -76,10 +76,7 @@ namespace CompiledAvaloniaXaml
                         },
                     },
                 }.Named(sp, "PART_LayoutRoot")
-                    .Bound(Border.BackgroundProperty, TemplatedControl.BackgroundProperty)
-                    .Bound(Border.BorderBrushProperty, TemplatedControl.BorderBrushProperty)
-                    .Bound(Border.BorderThicknessProperty, TemplatedControl.BorderThicknessProperty)
-                    .Bound(Border.CornerRadiusProperty, TemplatedControl.CornerRadiusProperty)
+                    .BoundSurface()
                     .Bound(Decorator.PaddingProperty, TemplatedControl.PaddingProperty)
                     .Static(Layoutable.MarginProperty, "MenuFlyoutItemMargin", sp)
                     .Static(Layoutable.MinHeightProperty, "MenuFlyoutThemeMinHeight", sp);
@@ -103,10 +100,7 @@ namespace CompiledAvaloniaXaml
                     },
                 },
             }.Named(sp, "PART_LayoutRoot")
-                .Bound(Border.BackgroundProperty, TemplatedControl.BackgroundProperty)
-                .Bound(Border.BorderBrushProperty, TemplatedControl.BorderBrushProperty)
-                .Bound(Border.BorderThicknessProperty, TemplatedControl.BorderThicknessProperty)
-                .Bound(Border.CornerRadiusProperty, TemplatedControl.CornerRadiusProperty);
+                .BoundSurface();
         }
 
         /// <summary>MenuItem whose header is "-": a Separator, which the menu separator style draws.</summary>
@@ -188,10 +182,7 @@ namespace CompiledAvaloniaXaml
                     },
                 }.Named(sp, "LayoutRootGrid"),
             }.Named(sp, "LayoutRoot")
-                .Bound(Border.BackgroundProperty, TemplatedControl.BackgroundProperty)
-                .Bound(Border.BorderBrushProperty, TemplatedControl.BorderBrushProperty)
-                .Bound(Border.BorderThicknessProperty, TemplatedControl.BorderThicknessProperty)
-                .Bound(Border.CornerRadiusProperty, TemplatedControl.CornerRadiusProperty);
+                .BoundSurface();
         }
     }
 }

@@ -3,6 +3,7 @@ namespace CompiledAvaloniaXaml
     using System;
     using Avalonia;
     using Avalonia.Controls;
+    using Avalonia.Controls.Primitives;
     using Avalonia.Data;
     using Avalonia.Data.Converters;
     using Avalonia.Markup.Xaml.MarkupExtensions;
@@ -28,6 +29,13 @@ namespace CompiledAvaloniaXaml
             target.Bind(property, (IBinding)new TemplateBinding(source) { Mode = mode, Converter = converter });
             return target;
         }
+
+        /// <summary>Binds a border's background, border brush, thickness and corners to the templated control's.</summary>
+        public static T BoundSurface<T>(this T border) where T : Border => border
+            .Bound(Border.BackgroundProperty, TemplatedControl.BackgroundProperty)
+            .Bound(Border.BorderBrushProperty, TemplatedControl.BorderBrushProperty)
+            .Bound(Border.BorderThicknessProperty, TemplatedControl.BorderThicknessProperty)
+            .Bound(Border.CornerRadiusProperty, TemplatedControl.CornerRadiusProperty);
 
         public static T Set<T>(this T target, AvaloniaProperty property, object value) where T : AvaloniaObject
         {

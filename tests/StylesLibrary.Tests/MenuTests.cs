@@ -198,7 +198,9 @@ namespace StylesLibrary.Tests
             var large = new RadioMenuFlyoutItem { Header = "Large", GroupName = "size", InputGesture = new KeyGesture(Key.L, KeyModifiers.Control) };
             var view = new MenuItem { Header = "View", Items = { small, large } };
             var window = Host.Show(new StackPanel { Children = { new Menu { Items = { view } } } });
+            // The theme lacks these keys: the app gives them, and a transparent item takes the pointer.
             window.Resources["MenuBarItemBackground"] = Brushes.Transparent;
+            window.Resources["MenuBarItemBackgroundPointerOver"] = Brushes.Transparent;
             Assert.Equal(small.FindResource("MenuFlyoutItemThemePaddingNarrow"), small.Padding);
 
             Click(window, view);

@@ -11,8 +11,11 @@ using Avalonia.Themes.Fluent;
 using Avalonia.Threading;
 using Avalonia.VisualTree;
 using StylesLibrary.Tests;
+using Xunit;
 
 [assembly: AvaloniaTestApplication(typeof(TestApp))]
+// The tests add styles to the one application in turn: one at a time.
+[assembly: CollectionBehavior(DisableTestParallelization = true)]
 
 namespace StylesLibrary.Tests
 {
