@@ -13,15 +13,6 @@ namespace CompiledAvaloniaXaml
 
     internal partial class StylesBuilder
     {
-        /// <summary>A presenter of the templated control's content, its padding and alignments.</summary>
-        private static ContentPresenter ContentOnlyPresenter(IServiceProvider sp, string name) =>
-            new ContentPresenter().Named(sp, name)
-                .Bound(ContentPresenter.ContentProperty, ContentControl.ContentProperty)
-                .Bound(ContentPresenter.ContentTemplateProperty, ContentControl.ContentTemplateProperty)
-                .Bound(ContentPresenter.HorizontalContentAlignmentProperty, ContentControl.HorizontalContentAlignmentProperty)
-                .Bound(ContentPresenter.VerticalContentAlignmentProperty, ContentControl.VerticalContentAlignmentProperty)
-                .Bound(ContentPresenter.PaddingProperty, TemplatedControl.PaddingProperty);
-
         /// <summary>
         /// Drop-down button: <c>Border#Root</c> draws the surface round the content
         /// (<c>ContentPresenter#ContentPresenter</c>) and the chevron (<c>TextBlock#ChevronTextBlock</c>),
@@ -104,9 +95,7 @@ namespace CompiledAvaloniaXaml
             /// </summary>
             private static Button SplitButtonPart(IServiceProvider sp, string name, ControlTemplate template)
             {
-                var button = new Button().Named(sp, name);
-                ((INameScope)sp.GetService(typeof(INameScope))).Register("PART_" + name, button);
-                return button.Set(TemplatedControl.TemplateProperty, template)
+                return Registered(new Button().Named(sp, name), sp, "PART_" + name).Set(TemplatedControl.TemplateProperty, template)
                     .Set(TemplatedControl.BackgroundProperty, Brushes.Transparent);
             }
         }

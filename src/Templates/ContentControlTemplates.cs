@@ -8,19 +8,23 @@ namespace CompiledAvaloniaXaml
 
     internal partial class StylesBuilder
     {
-        /// <summary>The presenter of a content control's template, bound to the templated control.</summary>
-        internal static ContentPresenter ContentPresenterPart(IServiceProvider sp, string name = "PART_ContentPresenter")
-        {
-            return new ContentPresenter().Named(sp, name)
+        /// <summary>A presenter of the templated control's content, its padding and alignments.</summary>
+        internal static ContentPresenter ContentOnlyPresenter(IServiceProvider sp, string name) =>
+            new ContentPresenter().Named(sp, name)
                 .Bound(ContentPresenter.ContentProperty, ContentControl.ContentProperty)
                 .Bound(ContentPresenter.ContentTemplateProperty, ContentControl.ContentTemplateProperty)
                 .Bound(ContentPresenter.HorizontalContentAlignmentProperty, ContentControl.HorizontalContentAlignmentProperty)
                 .Bound(ContentPresenter.VerticalContentAlignmentProperty, ContentControl.VerticalContentAlignmentProperty)
+                .Bound(ContentPresenter.PaddingProperty, TemplatedControl.PaddingProperty);
+
+        /// <summary>The presenter of a content control's template, bound to the templated control.</summary>
+        internal static ContentPresenter ContentPresenterPart(IServiceProvider sp, string name = "PART_ContentPresenter")
+        {
+            return ContentOnlyPresenter(sp, name)
                 .Bound(ContentPresenter.BackgroundProperty, TemplatedControl.BackgroundProperty)
                 .Bound(ContentPresenter.BorderBrushProperty, TemplatedControl.BorderBrushProperty)
                 .Bound(ContentPresenter.BorderThicknessProperty, TemplatedControl.BorderThicknessProperty)
-                .Bound(ContentPresenter.CornerRadiusProperty, TemplatedControl.CornerRadiusProperty)
-                .Bound(ContentPresenter.PaddingProperty, TemplatedControl.PaddingProperty);
+                .Bound(ContentPresenter.CornerRadiusProperty, TemplatedControl.CornerRadiusProperty);
         }
 
         /// <summary>ContentControl: one presenter.</summary>

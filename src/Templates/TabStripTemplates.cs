@@ -19,12 +19,7 @@ namespace CompiledAvaloniaXaml
                 {
                     Children =
                     {
-                        new ContentPresenter().Named(sp, "PART_ContentPresenter")
-                            .Bound(ContentPresenter.ContentProperty, ContentControl.ContentProperty)
-                            .Bound(ContentPresenter.ContentTemplateProperty, ContentControl.ContentTemplateProperty)
-                            .Bound(ContentPresenter.HorizontalContentAlignmentProperty, ContentControl.HorizontalContentAlignmentProperty)
-                            .Bound(ContentPresenter.VerticalContentAlignmentProperty, ContentControl.VerticalContentAlignmentProperty)
-                            .Bound(ContentPresenter.PaddingProperty, Avalonia.Controls.Primitives.TemplatedControl.PaddingProperty),
+                        ContentOnlyPresenter(sp, "PART_ContentPresenter"),
                         new Border().Named(sp, "PART_SelectedPipe").Dynamic(Border.BackgroundProperty, "TabItemHeaderSelectedPipeFill", sp),
                     },
                 },
