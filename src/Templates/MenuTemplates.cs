@@ -123,9 +123,10 @@ namespace CompiledAvaloniaXaml
 
         /// <summary>
         /// NativeMenuBar: the menu that shows the window's native menu items, whose containers
-        /// take their headers and submenus from those items and forward clicks to them. The bar
-        /// shows while the window's menu is not exported, through the style's inverse converter,
-        /// on a panel round the menu, since NativeMenuBar binds the menu's own IsVisible itself.
+        /// take their headers, enabled states, gestures and submenus from those items and forward
+        /// clicks to them. The bar shows while the window's menu is not exported, through the
+        /// style's inverse converter, on a panel round the menu, since NativeMenuBar binds the
+        /// menu's own IsVisible itself.
         /// </summary>
         internal static class NativeMenuBarTemplateClosure
         {
@@ -136,6 +137,8 @@ namespace CompiledAvaloniaXaml
                     Setters =
                     {
                         new Setter(HeaderedSelectingItemsControl.HeaderProperty, new Binding("Header")),
+                        new Setter(Control.IsEnabledProperty, new Binding("IsEnabled")),
+                        new Setter(MenuItem.InputGestureProperty, new Binding("Gesture")),
                         new Setter(ItemsControl.ItemsSourceProperty, new Binding("Menu.Items")),
                         new Setter(NativeMenuBar.EnableMenuItemClickForwardingProperty, true),
                     },

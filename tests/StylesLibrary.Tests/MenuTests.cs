@@ -109,8 +109,9 @@ namespace StylesLibrary.Tests
             using var _ = Host.AddStyles(StylesBuilder.BuildNativeMenuBarStyle(Host.Services));
             var bar = new NativeMenuBar();
             var window = Host.Show(bar);
-            var open = new NativeMenuItem("Open");
-            NativeMenu.SetMenu(window, new NativeMenu { new NativeMenuItem("File") { Menu = new NativeMenu { open } }, new NativeMenuItem("Edit") });
+            var open = new NativeMenuItem("Open") { Gesture = new KeyGesture(Key.P, KeyModifiers.Control) };
+            var close = new NativeMenuItem("Close") { IsEnabled = false };
+            NativeMenu.SetMenu(window, new NativeMenu { new NativeMenuItem("File") { Menu = new NativeMenu { open, close } }, new NativeMenuItem("Edit") });
             Host.Settle();
 
             var menu = bar.Part<Menu>("PART_NativeMenuPresenter");
@@ -120,11 +121,17 @@ namespace StylesLibrary.Tests
 
             var clicked = false;
             open.Click += (s, e) => clicked = true;
+            close.Click += (s, e) => Assert.Fail("a disabled item took a click");
             items[0].IsSubMenuOpen = true;
             Host.Settle();
             var openItem = (MenuItem)items[0].ContainerFromIndex(0);
             Assert.Equal("Open", openItem.Header);
-            openItem.RaiseEvent(new Avalonia.Interactivity.RoutedEventArgs(MenuItem.ClickEvent));
+            Assert.Contains(openItem.GetVisualDescendants().OfType<TextBlock>(), t => t.IsEffectivelyVisible && t.Text == open.Gesture.ToString("p", null));
+            var closeItem = (MenuItem)items[0].ContainerFromIndex(1);
+            Assert.False(closeItem.IsEffectivelyEnabled);
+            Click(window, closeItem);
+            Assert.True(items[0].IsSubMenuOpen);
+            Click(window, openItem);
             Assert.True(clicked);
 
             var root = Assert.IsType<Panel>(bar.GetVisualChildren().Single());
