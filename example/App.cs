@@ -2,7 +2,6 @@ using System;
 using Avalonia;
 using Avalonia.Controls.ApplicationLifetimes;
 using Avalonia.Markup.Xaml.XamlIl.Runtime;
-using Avalonia.Media;
 using Avalonia.Styling;
 using Avalonia.Themes.Fluent;
 using CompiledAvaloniaXaml;
@@ -15,9 +14,6 @@ namespace Example
         public override void Initialize()
         {
             Styles.Add(new FluentTheme());
-            // The theme lacks the brushes that these lines are drawn in: the app gives them.
-            Resources["MenuFlyoutSeparatorBackground"] = Brushes.Gray;
-            Resources["DividerStrokeColorDefaultBrush"] = Brushes.Gray;
             // The provider Avalonia's loader hands compiled XAML: its parent stack holds this app,
             // so a style's static lookups reach the resources of the styles added before it.
             var services = XamlIlRuntimeHelpers.CreateRootServiceProviderV2();

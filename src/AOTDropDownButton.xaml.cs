@@ -31,6 +31,8 @@ namespace CompiledAvaloniaXaml
             context.RootObject = root;
             context.IntermediateRoot = root;
             context.PushParent(root);
+            // The keys these styles look up that the theme does not hold, in their light form.
+            root.Resources.Add("DropDownButtonForegroundSecondaryPressed", new SolidColorBrush(Color.Parse("#99000000")));
 
             // Pushes the style as the current parent so resource lookups made while filling it
             // resolve from the style; every call must be paired with EndStyle or the parent stack

@@ -6,6 +6,7 @@ using Avalonia.Layout;
 using Avalonia.Markup.Xaml.MarkupExtensions;
 using Avalonia.Markup.Xaml.Templates;
 using Avalonia.Markup.Xaml.XamlIl.Runtime;
+using Avalonia.Media;
 using Avalonia.Styling;
 using FluentAvalonia.UI.Controls;
 
@@ -28,6 +29,11 @@ namespace CompiledAvaloniaXaml
             // Every PushParent below is matched by a PopParent, so the stack is back to just the
             // root before the name scope completes.
             context.PushParent(styles);
+            // The keys these styles look up that the theme does not hold, in their light form.
+            styles.Resources.Add("CommandBarOverflowPresenterBackground", new SolidColorBrush(Color.Parse("#FFF2F2F2")));
+            styles.Resources.Add("CommandBarOverflowPresenterBorderBrush", new SolidColorBrush(Color.Parse("#24000000")));
+            styles.Resources.Add("CommandBarOverflowPresenterBorderPadding", new Thickness(0));
+            styles.Resources.Add("CommandBarOverflowMaxWidth", 456d);
 
             var presenterStyle = new Style();
             context.PushParent(presenterStyle);
@@ -87,6 +93,7 @@ namespace CompiledAvaloniaXaml
             // A radius of 0.5 is half of the 1-unit separator width or height, which fully rounds
             // the line's ends.
             styles.Resources.Add("AppBarSeparatorCornerRadius", new CornerRadius(0.5, 0.5, 0.5, 0.5));
+            styles.Resources.Add("AppBarSeparatorForeground", new SolidColorBrush(Color.Parse("#66000000")));
 
             var separatorStyle = new Style();
             context.PushParent(separatorStyle);

@@ -38,6 +38,10 @@ namespace CompiledAvaloniaXaml
             xAvaRoot.Resources.Add("MenuFlyoutScrollerMargin", new Thickness(0, 4, 0, 4));
             xAvaRoot.Resources.Add("MenuIconPresenterMargin", new Thickness(0, 0, 12, 0));
             xAvaRoot.Resources.Add("MenuInputGestureTextMargin", new Thickness(24, 0, 0, 0));
+            // The keys these styles look up that the theme does not hold, in their light form.
+            xAvaRoot.Resources.Add("TextFillColorPrimaryBrush", Brushes.Black);
+            xAvaRoot.Resources.Add("TextFillColorSecondaryBrush", new SolidColorBrush(Color.Parse("#CC000000")));
+            xAvaRoot.Resources.Add("TextFillColorTertiaryBrush", new SolidColorBrush(Color.Parse("#99000000")));
 
             // Border thickness and padding here are read by value from the dictionary while this
             // style is built. They therefore need the resources above to exist first, and

@@ -39,6 +39,8 @@ namespace CompiledAvaloniaXaml {
             44d);
             obj1.Resources.Add("ListViewHeaderItemThemeFontSize",
             20d);
+            // The keys these styles look up that the theme does not hold, in their light form.
+            obj1.Resources.Add("ListViewHeaderItemBackground", Brushes.Transparent);
             var res = (global::Avalonia.Styling.Styles)obj0;
             var obj4 = new global::Avalonia.Styling.Style();
             {

@@ -20,6 +20,8 @@ namespace CompiledAvaloniaXaml
             __context.IntermediateRoot = __root;
             var __self0 = __root;
             __context.PushParent(__self0);
+            // The keys these styles look up that the theme does not hold, in their light form.
+            __self0.Resources.Add("MenuFlyoutSeparatorBackground", new global::Avalonia.Media.SolidColorBrush(global::Avalonia.Media.Color.Parse("#66000000")));
             {
                 var __self1 = __self0;
                 var __child0 = new Avalonia.Styling.Style() { };

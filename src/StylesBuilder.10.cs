@@ -10,6 +10,14 @@ namespace CompiledAvaloniaXaml {
             context.PushParent(styles);
             ((global::System.Collections.Generic.IDictionary<object, object>) styles.Resources).Add("NavigationBackButtonWidth", 40d);
             ((global::System.Collections.Generic.IDictionary<object, object>) styles.Resources).Add("NavigationBackButtonHeight", 36d);
+            // The keys these styles look up that the theme does not hold, in their light form.
+            ((global::System.Collections.Generic.IDictionary<object, object>) styles.Resources).Add("NavigationViewBackButtonBackground", global::Avalonia.Media.Brushes.Transparent);
+            ((global::System.Collections.Generic.IDictionary<object, object>) styles.Resources).Add("NavigationViewButtonBackgroundPointerOver", new global::Avalonia.Media.SolidColorBrush(global::Avalonia.Media.Color.Parse("#19000000")));
+            ((global::System.Collections.Generic.IDictionary<object, object>) styles.Resources).Add("NavigationViewButtonBackgroundPressed", new global::Avalonia.Media.SolidColorBrush(global::Avalonia.Media.Color.Parse("#33000000")));
+            ((global::System.Collections.Generic.IDictionary<object, object>) styles.Resources).Add("NavigationViewItemForeground", global::Avalonia.Media.Brushes.Black);
+            ((global::System.Collections.Generic.IDictionary<object, object>) styles.Resources).Add("NavigationViewButtonForegroundPointerOver", new global::Avalonia.Media.SolidColorBrush(global::Avalonia.Media.Color.Parse("#CC000000")));
+            ((global::System.Collections.Generic.IDictionary<object, object>) styles.Resources).Add("NavigationViewButtonForegroundPressed", new global::Avalonia.Media.SolidColorBrush(global::Avalonia.Media.Color.Parse("#99000000")));
+            ((global::System.Collections.Generic.IDictionary<object, object>) styles.Resources).Add("NavigationViewButtonForegroundDisabled", new global::Avalonia.Media.SolidColorBrush(global::Avalonia.Media.Color.Parse("#66000000")));
 
             global::Avalonia.Styling.Style normalStyle = new global::Avalonia.Styling.Style();
             context.PushParent(normalStyle);

@@ -34,6 +34,10 @@ namespace CompiledAvaloniaXaml {
             context.IntermediateRoot = rootStyles;
             var styles = rootStyles;
             context.PushParent(styles);
+            // The keys these styles look up that the theme does not hold, in their light form.
+            styles.Resources.Add("MenuFlyoutItemBackgroundBrush", Brushes.Transparent);
+            styles.Resources.Add("MenuFlyoutItemBorderThickness", new Thickness(0));
+            styles.Resources.Add("MenuFlyoutItemPlaceholderThemeThickness", new Thickness(28, 0, 0, 0));
         {
             {
                 var style = new Style();

@@ -10,6 +10,7 @@ namespace CompiledAvaloniaXaml
     using Avalonia.Markup.Xaml.MarkupExtensions;
     using Avalonia.Markup.Xaml.Templates;
     using Avalonia.Markup.Xaml.XamlIl.Runtime;
+    using Avalonia.Media;
     using Avalonia.Styling;
 
     internal partial class StylesBuilder
@@ -24,6 +25,22 @@ namespace CompiledAvaloniaXaml
             // The root stays on the parent stack until the end of the method, so every style below
             // resolves resources with this collection as an ancestor.
             context.PushParent(styles);
+            // The keys these styles look up that the theme does not hold, in their light form.
+            styles.Resources.Add("CalendarViewCalendarItemBackground", Brushes.Transparent);
+            styles.Resources.Add("CalendarViewCalendarItemBorderBrush", Brushes.Transparent);
+            styles.Resources.Add("CalendarViewCalendarItemHoverBackground", new SolidColorBrush(Color.Parse("#19000000")));
+            styles.Resources.Add("CalendarViewCalendarItemPressedBackground", new SolidColorBrush(Color.Parse("#33000000")));
+            styles.Resources.Add("CalendarViewCalendarItemDisabledBackground", new SolidColorBrush(Color.Parse("#FFF2F2F2")));
+            styles.Resources.Add("CalendarViewPressedForeground", new SolidColorBrush(Color.Parse("#99000000")));
+            styles.Resources.Add("CalendarViewOutOfScopeHoverForeground", new SolidColorBrush(Color.Parse("#CC000000")));
+            styles.Resources.Add("CalendarViewOutOfScopePressedForeground", new SolidColorBrush(Color.Parse("#99000000")));
+            styles.Resources.Add("CalendarViewBlackoutBackground", new SolidColorBrush(Color.Parse("#FFF2F2F2")));
+            styles.Resources.Add("CalendarViewSelectedDisabledBorderBrush", new SolidColorBrush(Color.Parse("#66000000")));
+            styles.Resources.Add("CalendarViewTodayBackground", new SolidColorBrush(Color.Parse("#FF0078D7")));
+            styles.Resources.Add("CalendarViewTodayHoverBackground", new SolidColorBrush(Color.Parse("#FF269FFF")));
+            styles.Resources.Add("CalendarViewTodayPressedBackground", new SolidColorBrush(Color.Parse("#FF00589E")));
+            styles.Resources.Add("CalendarViewTodayDisabledBackground", new SolidColorBrush(Color.Parse("#33000000")));
+            styles.Resources.Add("CalendarViewTodaySelectedInnerBorderBrush", Brushes.White);
 
             Style calendarStyle = BeginStyle(context, Selectors.OfType(null, typeof(Calendar)));
             AddResourceSetter(context, calendarStyle, TemplatedControl.ForegroundProperty, "CalendarViewForeground");

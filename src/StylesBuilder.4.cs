@@ -121,6 +121,8 @@ namespace CompiledAvaloniaXaml
             __avalonia_xaml_factory_context.IntermediateRoot = target;
             __avalonia_xaml_factory_context.PushParent(target);
             target.Selector = global::Avalonia.Styling.Selectors.OfType(null, typeof(global::Avalonia.Controls.Embedding.EmbeddableControlRoot));
+            // The keys these styles look up that the theme does not hold, in their light form.
+            target.Resources.Add("SolidBackgroundFillColorBaseBrush", new global::Avalonia.Media.SolidColorBrush(global::Avalonia.Media.Color.Parse("#FFF2F2F2")));
 
             var backgroundSetter = new global::Avalonia.Styling.Setter();
             __avalonia_xaml_factory_context.PushParent(backgroundSetter);
@@ -231,6 +233,8 @@ namespace CompiledAvaloniaXaml
             __avalonia_xaml_factory_context.RootObject = target;
             __avalonia_xaml_factory_context.IntermediateRoot = target;
             __avalonia_xaml_factory_context.PushParent(target);
+            // The keys these styles look up that the theme does not hold, in their light form.
+            target.Resources.Add("DividerStrokeColorDefaultBrush", new global::Avalonia.Media.SolidColorBrush(global::Avalonia.Media.Color.Parse("#FFCCCCCC")));
 
             var style = new global::Avalonia.Styling.Style();
             __avalonia_xaml_factory_context.PushParent(style);

@@ -47,6 +47,15 @@ namespace CompiledAvaloniaXaml
             // The narrow variant gives 4 + 5 = 9 units of vertical padding and keeps the same
             // 11-unit sides. This is the value MenuItem actually receives further down.
             styles.Resources.Add("MenuFlyoutItemThemePaddingNarrow", new global::Avalonia.Thickness(11, 4, 11, 5));
+            // The keys these styles look up that the theme does not hold, in their light form.
+            styles.Resources.Add("MenuBarItemBackground", global::Avalonia.Media.Brushes.Transparent);
+            styles.Resources.Add("MenuBarItemBackgroundPointerOver", new global::Avalonia.Media.SolidColorBrush(global::Avalonia.Media.Color.Parse("#19000000")));
+            styles.Resources.Add("MenuBarItemBackgroundPressed", new global::Avalonia.Media.SolidColorBrush(global::Avalonia.Media.Color.Parse("#33000000")));
+            styles.Resources.Add("MenuBarItemBorderBrush", global::Avalonia.Media.Brushes.Transparent);
+            styles.Resources.Add("MenuBarItemBorderBrushPointerOver", new global::Avalonia.Media.SolidColorBrush(global::Avalonia.Media.Color.Parse("#19000000")));
+            styles.Resources.Add("MenuBarItemBorderBrushPressed", new global::Avalonia.Media.SolidColorBrush(global::Avalonia.Media.Color.Parse("#33000000")));
+            styles.Resources.Add("MenuBarItemBorderThickness", new global::Avalonia.Thickness(0));
+            styles.Resources.Add("MenuFlyoutSeparatorBackground", new global::Avalonia.Media.SolidColorBrush(global::Avalonia.Media.Color.Parse("#66000000")));
 
             // This is the base look for every MenuItem. Each value is a dynamic resource, so a
             // theme change updates open menus without rebuilding the style. Keys not added in this

@@ -32,6 +32,8 @@ namespace CompiledAvaloniaXaml {
             // 54 only sees resources added so far. The value is 40 device-independent units and is
             // fixed once resolved, so a theme cannot change it later.
             __styles_resources_parentStack.Resources.Add((object)"MenuBarHeight", (object)(double)40);
+            // The keys these styles look up that the theme does not hold, in their light form.
+            __styles_resources_parentStack.Resources.Add("MenuBarBackground", global::Avalonia.Media.Brushes.Transparent);
             global::Avalonia.Styling.Style __style = new global::Avalonia.Styling.Style();
             var __style_parentStack = (__style);
             {

@@ -25,6 +25,11 @@ namespace CompiledAvaloniaXaml
                 // That keeps the parent stack that markup extensions inspect accurate, so an
                 // unbalanced push would give later lookups the wrong parent chain.
                 p3.PushParent(p5);
+                // The keys these styles look up that the theme does not hold, in their light form.
+                p5.Resources.Add("TextFillColorPrimaryBrush", global::Avalonia.Media.Brushes.Black);
+                p5.Resources.Add("TextFillColorSecondaryBrush", new global::Avalonia.Media.SolidColorBrush(global::Avalonia.Media.Color.Parse("#CC000000")));
+                p5.Resources.Add("TextFillColorTertiaryBrush", new global::Avalonia.Media.SolidColorBrush(global::Avalonia.Media.Color.Parse("#99000000")));
+                p5.Resources.Add("TextFillColorDisabledBrush", new global::Avalonia.Media.SolidColorBrush(global::Avalonia.Media.Color.Parse("#66000000")));
                 /* Children */
                 global::Avalonia.Styling.IStyle p8;
                 // One setter variable is reused by every block below. It only has to hold a setter

@@ -129,6 +129,9 @@ namespace CompiledAvaloniaXaml
             __ctx.RootObject = __root;
             __ctx.IntermediateRoot = __root;
             __ctx.PushParent(__root);
+            // The keys these styles look up that the theme does not hold, in their light form.
+            __root.Resources.Add("ApplicationPageBackgroundThemeBrush", global::Avalonia.Media.Brushes.White);
+            __root.Resources.Add("TextFillColorPrimaryBrush", global::Avalonia.Media.Brushes.Black);
 
             global::Avalonia.Styling.Style windowStyle = new global::Avalonia.Styling.Style();
             __ctx.PushParent(windowStyle);

@@ -26,6 +26,23 @@ namespace CompiledAvaloniaXaml {
             xamlIlContext.PushParent(styles);
             // The symbol font of the caption buttons, where their static lookup below finds it.
             styles.Resources["SymbolThemeFontFamily"] = new global::Avalonia.Media.FontFamily("Segoe Fluent Icons,Segoe MDL2 Assets");
+            // The keys these styles look up that the theme does not hold, in their light form.
+            styles.Resources.Add("FATitle_SysCaptionBackground", global::Avalonia.Media.Brushes.Transparent);
+            styles.Resources.Add("FATitle_SysCaptionBackgroundHover", new global::Avalonia.Media.SolidColorBrush(global::Avalonia.Media.Color.Parse("#19000000")));
+            styles.Resources.Add("FATitle_SysCaptionBackgroundPressed", new global::Avalonia.Media.SolidColorBrush(global::Avalonia.Media.Color.Parse("#33000000")));
+            styles.Resources.Add("FATitle_SysCaptionBackgroundInactive", new global::Avalonia.Media.SolidColorBrush(global::Avalonia.Media.Color.Parse("#FFF2F2F2")));
+            styles.Resources.Add("FATitle_SysCaptionForeground", global::Avalonia.Media.Brushes.Black);
+            styles.Resources.Add("FATitle_SysCaptionForegroundHover", new global::Avalonia.Media.SolidColorBrush(global::Avalonia.Media.Color.Parse("#CC000000")));
+            styles.Resources.Add("FATitle_SysCaptionForegroundPressed", new global::Avalonia.Media.SolidColorBrush(global::Avalonia.Media.Color.Parse("#99000000")));
+            styles.Resources.Add("FATitle_SysCaptionForegroundInactive", new global::Avalonia.Media.SolidColorBrush(global::Avalonia.Media.Color.Parse("#99000000")));
+            styles.Resources.Add("FATitle_TitleBarBackground", global::Avalonia.Media.Brushes.Transparent);
+            styles.Resources.Add("FATitle_TitleBarBackgroundInactive", new global::Avalonia.Media.SolidColorBrush(global::Avalonia.Media.Color.Parse("#FFF2F2F2")));
+            styles.Resources.Add("FATitle_TitleBarForeground", global::Avalonia.Media.Brushes.Black);
+            styles.Resources.Add("FATitle_TitleBarForegroundInactive", new global::Avalonia.Media.SolidColorBrush(global::Avalonia.Media.Color.Parse("#99000000")));
+            styles.Resources.Add("ApplicationPageBackgroundThemeBrush", global::Avalonia.Media.Brushes.White);
+            styles.Resources.Add("TextFillColorPrimaryBrush", global::Avalonia.Media.Brushes.Black);
+            styles.Resources.Add("SolidBackgroundFillColorTertiary", global::Avalonia.Media.Color.Parse("#FFF2F2F2"));
+            styles.Resources.Add("CardStrokeColorDefaultSolid", new global::Avalonia.Media.SolidColorBrush(global::Avalonia.Media.Color.Parse("#FFE6E6E6")));
 
             global::Avalonia.Styling.Style style;
             global::Avalonia.Styling.Setter setter;
