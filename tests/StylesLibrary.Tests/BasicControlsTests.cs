@@ -90,14 +90,14 @@ namespace StylesLibrary.Tests
             {
                 using var _ = Host.AddStyles(styles);
                 var root = new EmbeddableControlRoot(new Window().PlatformImpl) { Content = new TextBlock { Text = "Embedded" } };
-                root.Resources["SolidBackgroundFillColorBaseBrush"] = Brushes.Blue;
                 root.Prepare();
                 Host.Settle();
 
                 Assert.NotNull(root.GetVisualDescendants().OfType<VisualLayerManager>().SingleOrDefault());
                 Assert.Same(root.Content, root.Presenter.Child);
-                Assert.Same(Brushes.Blue, root.Background);
-                Assert.Same(Brushes.Blue, root.GetVisualDescendants().OfType<Border>().Single(b => b.Child is VisualLayerManager).Background);
+                Assert.NotNull(root.Background);
+                Assert.Same(root.FindResource("SolidBackgroundFillColorBaseBrush"), root.Background);
+                Assert.Same(root.Background, root.GetVisualDescendants().OfType<Border>().Single(b => b.Child is VisualLayerManager).Background);
                 root.Dispose();
             }
         }
@@ -128,10 +128,8 @@ namespace StylesLibrary.Tests
             var grid = new Grid { ColumnDefinitions = new ColumnDefinitions("100,Auto,*"), Children = { new Border(), splitter } };
             var window = Host.Show(grid);
 
-            // The theme does not hold this key: the app gives it, and the splitter follows it.
-            window.Resources["DividerStrokeColorDefaultBrush"] = Brushes.Red;
-            Host.Settle();
-            Assert.Same(Brushes.Red, splitter.Background);
+            Assert.NotNull(splitter.Background);
+            Assert.Same(splitter.FindResource("DividerStrokeColorDefaultBrush"), splitter.Background);
             Assert.Same(splitter.Background, splitter.TemplateChildren<Border>().Single().Background);
             Assert.Equal(6, splitter.Bounds.Width);
 

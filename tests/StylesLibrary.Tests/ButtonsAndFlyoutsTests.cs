@@ -78,7 +78,6 @@ namespace StylesLibrary.Tests
             var menuButton = new Button { Content = "Menu", Flyout = new MenuFlyout { Items = { item } } };
             var picker = new Button { Classes = { "PickerAcceptDismiss" }, Content = "OK", Width = 60, Height = 30 };
             var window = Host.Show(new StackPanel { Children = { flyoutButton, menuButton, picker } });
-            window.Resources["TextFillColorPrimaryBrush"] = Brushes.Green;
             flyoutButton.Flyout.ShowAt(flyoutButton);
             menuButton.Flyout.ShowAt(menuButton);
             Host.Settle();
@@ -98,7 +97,7 @@ namespace StylesLibrary.Tests
             Host.Settle();
             var presenter = picker.Part<ContentPresenter>("ContentPresenter");
             Assert.Same(picker.FindResource("ButtonBackgroundPointerOver"), presenter.Background);
-            Assert.Same(Brushes.Green, presenter.Foreground);
+            Assert.Same(picker.FindResource("TextFillColorPrimaryBrush"), presenter.Foreground);
         }
 
         private static object TemplateOf(IStyle style) =>
@@ -173,27 +172,35 @@ namespace StylesLibrary.Tests
         }
 
         [AvaloniaFact]
-        public void BackButtonShowsItsGlyphAndRecoloursRootOnPointerOver()
+        public void BackButtonShowsItsGlyphRecoloursRootAndTakesClicksBesideIt()
         {
             foreach (var styles in new[] { StylesBuilder.CreateNormalStyles(Host.Services), StylesBuilder.CreateHoverStyles(Host.Services),
                 StylesBuilder.CreatePressedStyles(Host.Services), StylesBuilder.CreateDisabledStyles(Host.Services), StylesBuilder.BuildStyles5(Host.Services) })
             {
                 using var _ = Host.AddStyles(styles);
                 var button = new LibButton { Classes = { "NavigationBackButtonNormalStyle" } };
+                var clicks = 0;
+                button.Click += (s, e) => clicks++;
                 var window = Host.Show(new StackPanel { Children = { button } });
-                // The theme does not hold the back button's state brushes: the app gives them.
-                window.Resources["NavigationViewBackButtonBackground"] = Brushes.Transparent;
-                window.Resources["NavigationViewButtonBackgroundPointerOver"] = Brushes.Red;
-                window.Resources["NavigationViewButtonForegroundPointerOver"] = Brushes.Blue;
                 var icon = button.Part<FontIcon>("Content");
+                var root = button.Part<Border>("Root");
                 Assert.Equal("\uE72B", icon.Glyph);
                 Assert.True(icon.Bounds.Width > 0 && icon.IsEffectivelyVisible);
                 Assert.Equal(new Size(40, 36), button.Bounds.Size);
+                Assert.Same(button.FindResource("NavigationViewBackButtonBackground"), root.Background);
 
-                window.MouseMove(Centre(button, window));
+                // Beside the glyph, only the root's background takes the pointer.
+                var corner = button.TranslatePoint(new Point(3, 3), window).Value;
+                window.MouseMove(corner);
                 Host.Settle();
-                Assert.Same(Brushes.Red, button.Part<Border>("Root").Background);
-                Assert.Same(Brushes.Blue, icon.Foreground);
+                Assert.Same(button.FindResource("NavigationViewButtonBackgroundPointerOver"), root.Background);
+                Assert.Same(button.FindResource("NavigationViewButtonForegroundPointerOver"), icon.Foreground);
+                window.MouseDown(corner, MouseButton.Left);
+                Host.Settle();
+                Assert.Same(button.FindResource("NavigationViewButtonBackgroundPressed"), root.Background);
+                window.MouseUp(corner, MouseButton.Left);
+                Host.Settle();
+                Assert.Equal(1, clicks);
             }
         }
     }

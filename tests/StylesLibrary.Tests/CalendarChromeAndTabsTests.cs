@@ -38,16 +38,14 @@ namespace StylesLibrary.Tests
             using var _ = Host.AddStyles(StylesBuilder.CreateCaptionButtonsStyles(Host.Services));
             var calendar = new Calendar();
             var window = Host.Show(calendar, 500, 500);
-            // The theme lacks this key: the app gives it.
-            window.Resources["CalendarViewTodayBackground"] = Brushes.Red;
-            Host.Settle();
 
             var item = calendar.Part<CalendarItem>("PART_CalendarItem");
             Assert.Equal(7, item.Part<Grid>("PART_MonthView").Children.OfType<TextBlock>().Count(t => t.Text.Length > 0));
             var days = item.GetVisualDescendants().OfType<CalendarDayButton>().ToList();
             Assert.Equal(42, days.Count);
             var today = days.Single(d => d.Classes.Contains(":today"));
-            Assert.Same(Brushes.Red, today.Part<Ellipse>("Background").Fill);
+            Assert.NotNull(today.Part<Ellipse>("Background").Fill);
+            Assert.Same(today.FindResource("CalendarViewTodayBackground"), today.Part<Ellipse>("Background").Fill);
             Assert.Equal(DateTime.Today.Day.ToString(), ShownText(today.Part<ContentControl>("Content")));
 
             var other = days.First(d => d != today && !d.Classes.Contains(":inactive"));
@@ -162,7 +160,17 @@ namespace StylesLibrary.Tests
             Assert.Equal(new[] { "\uE921", "\uE15B", "\uE8BB" }, new[] { "MinimizeButton", "MaxRestoreButton", "CloseButton" }.Select(n => ShownText(control.Part<Button>(n))));
             Assert.Same(styles.Resources["SymbolThemeFontFamily"], maximise.FontFamily);
 
-            Click(window, maximise);
+            var surface = maximise.TemplateChildren<Border>().Single();
+            Assert.Same(maximise.FindResource("FATitle_SysCaptionBackground"), surface.Background);
+            var point = maximise.TranslatePoint(new Point(maximise.Bounds.Width / 2, maximise.Bounds.Height / 2), window).Value;
+            window.MouseMove(point);
+            Host.Settle();
+            Assert.Same(maximise.FindResource("FATitle_SysCaptionBackgroundHover"), surface.Background);
+            window.MouseDown(point, MouseButton.Left);
+            Host.Settle();
+            Assert.Same(maximise.FindResource("FATitle_SysCaptionBackgroundPressed"), surface.Background);
+            window.MouseUp(point, MouseButton.Left);
+            Host.Settle();
             Assert.Equal(WindowState.Maximized, window.WindowState);
             Assert.Contains(":maximized", control.Classes);
             Assert.Equal("\uE923", ShownText(maximise));

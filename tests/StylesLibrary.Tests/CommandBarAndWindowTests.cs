@@ -59,13 +59,12 @@ namespace StylesLibrary.Tests
             var popup = new Popup { Child = overlay, ShouldUseOverlayLayer = true };
             var content = new StackPanel { Children = { new TextBlock { Text = "Body" }, popup } };
             var window = Host.Show(content);
-            window.Resources["ApplicationPageBackgroundThemeBrush"] = Brushes.Green;
-            Host.Settle();
 
             Assert.IsType<ControlTemplate>(window.Template);
             Assert.Same(content, window.Presenter.Child);
-            Assert.Same(Brushes.Green, window.Background);
-            Assert.Same(Brushes.Green, window.Presenter.Background);
+            Assert.NotNull(window.Background);
+            Assert.Same(window.FindResource("ApplicationPageBackgroundThemeBrush"), window.Background);
+            Assert.Same(window.Background, window.Presenter.Background);
 
             popup.IsOpen = true;
             Host.Settle();
@@ -111,14 +110,13 @@ namespace StylesLibrary.Tests
             {
                 using var _ = Host.AddStyles(styles);
                 var presenter = new CommandBarOverflowPresenter { ItemsSource = new[] { "Cut", "Copy" } };
-                var window = Host.Show(presenter);
-                window.Resources["CommandBarOverflowPresenterBackground"] = Brushes.Blue;
-                Host.Settle();
+                Host.Show(presenter);
 
                 Assert.Equal(new[] { "Cut", "Copy" }, presenter.ItemsPanelRoot.Children.Cast<ContentPresenter>().Select(c => c.Content));
                 Assert.True(presenter.ItemsPanelRoot.Children[1].IsEffectivelyVisible);
                 Assert.Equal(ScrollBarVisibility.Disabled, presenter.TemplateChildren<ScrollViewer>().Single().HorizontalScrollBarVisibility);
-                Assert.Same(Brushes.Blue, presenter.TemplateChildren<Border>().Single().Background);
+                Assert.NotNull(presenter.Background);
+                Assert.Same(presenter.FindResource("CommandBarOverflowPresenterBackground"), presenter.TemplateChildren<Border>().Single().Background);
             }
         }
 
@@ -127,12 +125,11 @@ namespace StylesLibrary.Tests
         {
             using var _ = Host.AddStyles(StylesBuilder.BuildCommandBarSeparatorStyles(Host.Services));
             var separator = new CommandBarSeparator();
-            var window = Host.Show(separator, 400, 100);
-            window.Resources["AppBarSeparatorForeground"] = Brushes.Red;
-            Host.Settle();
+            Host.Show(separator, 400, 100);
 
             var line = separator.TemplateChildren<Border>().Single();
-            Assert.Same(Brushes.Red, line.Background);
+            Assert.NotNull(line.Background);
+            Assert.Same(separator.FindResource("AppBarSeparatorForeground"), line.Background);
             Assert.Equal(new Size(1, 84), line.Bounds.Size);
 
             ((IPseudoClasses)separator.Classes).Set(":overflow", true);

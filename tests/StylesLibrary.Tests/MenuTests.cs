@@ -39,9 +39,8 @@ namespace StylesLibrary.Tests
                 var recent = new MenuItem { Header = "Recent", Items = { new MenuItem { Header = "a.txt" } } };
                 var file = new MenuItem { Header = "File", Items = { open, separator, recent } };
                 var window = Host.Show(new StackPanel { Children = { new Menu { Items = { file } } } });
-                // The theme lacks these keys: the app gives them, and a transparent item takes the pointer.
-                window.Resources["MenuBarItemBackground"] = Brushes.Transparent;
-                window.Resources["MenuBarItemBackgroundPointerOver"] = Brushes.Red;
+                var clicks = 0;
+                open.Click += (s, e) => clicks++;
 
                 Click(window, file);
                 Assert.True(file.IsSubMenuOpen);
@@ -54,15 +53,24 @@ namespace StylesLibrary.Tests
                 var line = Assert.IsType<Separator>(separator.TemplateChildren<Control>().First());
                 Assert.Equal(1, line.Bounds.Height);
 
+                var openRoot = open.Part<Border>("PART_LayoutRoot");
+                Assert.Same(open.FindResource("MenuBarItemBackground"), openRoot.Background);
                 open.IsSelected = true;
                 Host.Settle();
-                Assert.Same(Brushes.Red, open.Part<Border>("PART_LayoutRoot").Background);
+                Assert.Same(open.FindResource("MenuBarItemBackgroundPointerOver"), openRoot.Background);
+                Assert.NotSame(open.FindResource("MenuBarItemBackground"), openRoot.Background);
 
                 Click(window, recent);
                 Assert.True(recent.IsSubMenuOpen);
                 Assert.Same(window, ((MenuItem)recent.Items.Single()).GetVisualRoot());
 
-                Click(window, file);
+                // A user clicks the row beside its text, where only the row's background is.
+                var beside = open.TranslatePoint(new Point(open.Bounds.Width - 12, open.Bounds.Height / 2), window).Value;
+                window.MouseMove(beside);
+                window.MouseDown(beside, MouseButton.Left);
+                window.MouseUp(beside, MouseButton.Left);
+                Host.Settle();
+                Assert.Equal(1, clicks);
                 Assert.False(file.IsSubMenuOpen);
                 Assert.False(file.Part<Popup>("PART_Popup").IsOpen);
             }
@@ -76,13 +84,12 @@ namespace StylesLibrary.Tests
             var separator = new MenuFlyoutSeparator();
             var button = new Button { Content = "More", Flyout = new MenuFlyout { Items = { new MenuItem { Header = "Cut" }, separator, new MenuItem { Header = "Copy" } } } };
             var window = Host.Show(new StackPanel { Children = { button } });
-            // The theme lacks the line's brush: the app gives it.
-            window.Resources["MenuFlyoutSeparatorBackground"] = Brushes.Gray;
             Click(window, button);
 
             Assert.IsAssignableFrom<MenuFlyoutPresenter>(separator.Parent);
             var line = separator.TemplateChildren<Border>().Single();
-            Assert.Same(Brushes.Gray, line.Background);
+            Assert.NotNull(line.Background);
+            Assert.Same(separator.FindResource("MenuFlyoutSeparatorBackground"), line.Background);
             Assert.Equal(new Thickness(-4, 1, -4, 1), line.Margin);
             Assert.Equal(1, line.Bounds.Height);
             Assert.True(line.Bounds.Width > 0 && line.IsEffectivelyVisible);
@@ -205,9 +212,6 @@ namespace StylesLibrary.Tests
             var large = new RadioMenuFlyoutItem { Header = "Large", GroupName = "size", InputGesture = new KeyGesture(Key.L, KeyModifiers.Control) };
             var view = new MenuItem { Header = "View", Items = { small, large } };
             var window = Host.Show(new StackPanel { Children = { new Menu { Items = { view } } } });
-            // The theme lacks these keys: the app gives them, and a transparent item takes the pointer.
-            window.Resources["MenuBarItemBackground"] = Brushes.Transparent;
-            window.Resources["MenuBarItemBackgroundPointerOver"] = Brushes.Transparent;
             Assert.Equal(small.FindResource("MenuFlyoutItemThemePaddingNarrow"), small.Padding);
 
             Click(window, view);
