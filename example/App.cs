@@ -44,7 +44,7 @@ namespace Example
                 StylesBuilder.CreateCarouselStyle, StylesBuilder.BuildTabStripItemStyles, StylesBuilder.BuildTabStripStyles,
                 // The style files that no builder fills.
                 Populated(StylesBuilder.PopulateStyles2), Populated(StylesBuilder.PopulateSplitButtonStyles),
-                Populated(StylesBuilder.PopulateCoreWindowStyles),
+                Populated(StylesBuilder.PopulateCoreWindowStyles), Populated(StylesBuilder.PopulateCalendarStyles),
             };
             foreach (var build in builders)
                 Styles.Add(build(services));

@@ -20,7 +20,7 @@ namespace CompiledAvaloniaXaml
         public static global::Avalonia.Styling.Styles CreateCaptionButtonsStyles(global::System.IServiceProvider sp)
         {
             var rv = new global::Avalonia.Styling.Styles();
-            PopulateCalendarStyles(sp, rv);
+            PopulateCaptionButtonsStyles(sp, rv);
             return rv;
         }
         

@@ -35,7 +35,9 @@ namespace StylesLibrary.Tests
         [AvaloniaFact]
         public void CalendarShowsTheMonthSelectsADayAndPagesMonths()
         {
-            using var _ = Host.AddStyles(StylesBuilder.CreateCaptionButtonsStyles(Host.Services));
+            var styles = new Styles();
+            StylesBuilder.PopulateCalendarStyles(Host.Services, styles);
+            using var _ = Host.AddStyles(styles);
             var calendar = new Calendar();
             var window = Host.Show(calendar, 500, 500);
 
@@ -63,7 +65,13 @@ namespace StylesLibrary.Tests
         [AvaloniaFact]
         public void CaptionButtonsMaximiseRestoreMinimiseAndClose()
         {
-            using var _ = Host.AddStyles(StylesBuilder.CreateCaptionButtonsStylesFromScope(Host.Services));
+            foreach (var styles in new[] { StylesBuilder.CreateCaptionButtonsStyles(Host.Services), StylesBuilder.CreateCaptionButtonsStylesFromScope(Host.Services) })
+                ShowCaptionButtons(styles);
+        }
+
+        private static void ShowCaptionButtons(Styles styles)
+        {
+            using var _ = Host.AddStyles(styles);
             var buttons = new CaptionButtons();
             var window = Host.Show(buttons);
             buttons.Attach(window);
