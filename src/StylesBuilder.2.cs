@@ -214,12 +214,14 @@ namespace CompiledAvaloniaXaml
         }
 
         /// <summary>
-        /// This matches "Owner:dayfocused:not(:focus) /template/ Border#FocusVisual". The visual
-        /// shows for the day marked as focused while the button itself lacks keyboard focus.
+        /// This matches "Owner:dayfocused:not(:focus) /template/ Border#FocusVisual", or
+        /// ":btnfocused" for a month or year button. The visual shows for the cell marked as
+        /// focused while the button itself lacks keyboard focus.
         /// </summary>
         private static Selector FocusVisualPart(Type ownerType)
         {
-            Selector owner = Selectors.Not(Selectors.Class(Selectors.OfType(null, ownerType), ":dayfocused"), Selectors.Class(null, ":focus"));
+            string focusedClass = ownerType == typeof(CalendarButton) ? ":btnfocused" : ":dayfocused";
+            Selector owner = Selectors.Not(Selectors.Class(Selectors.OfType(null, ownerType), focusedClass), Selectors.Class(null, ":focus"));
             return Selectors.Name(Selectors.OfType(Selectors.Template(owner), typeof(Border)), "FocusVisual");
         }
 

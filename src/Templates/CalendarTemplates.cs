@@ -89,7 +89,7 @@ namespace CompiledAvaloniaXaml
 
         /// <summary>
         /// A day, month or year cell: <c>Border#Root</c> round the <c>Ellipse#Background</c> fill,
-        /// the outer and inner rings <c>Border#Border</c> and <c>Border#InnerBorder</c>, the day
+        /// the outer and inner rings <c>Border#Border</c> and <c>Border#InnerBorder</c>, the
         /// focus ring <c>Border#FocusVisual</c> and <c>ContentControl#Content</c> with the number
         /// or name. The rings' visibility and brushes, and the states, come from the styles; the
         /// whole cell takes the pointer, whatever brushes the app's resources give it.

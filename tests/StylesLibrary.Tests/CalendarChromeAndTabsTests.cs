@@ -60,6 +60,20 @@ namespace StylesLibrary.Tests
             Click(window, item.Part<Button>("PART_NextButton"));
             Assert.Equal(month.AddMonths(1).Month, calendar.DisplayDate.Month);
             Assert.Contains(calendar.DisplayDate.ToString("MMMM"), ShownText(item.Part<Button>("PART_HeaderButton")));
+
+            // A day picked in June, Ctrl+Up shows the year view and Tab moves keyboard focus to
+            // January: the calendar's own month, June, keeps its focus ring.
+            calendar.DisplayDate = new DateTime(calendar.DisplayDate.Year, 6, 1);
+            Host.Settle();
+            Click(window, days.First(d => !d.Classes.Contains(":inactive")));
+            window.KeyPress(Key.Up, RawInputModifiers.Control, PhysicalKey.ArrowUp, null);
+            window.KeyPress(Key.Tab, RawInputModifiers.None, PhysicalKey.Tab, null);
+            Host.Settle();
+            Assert.Equal(CalendarMode.Year, calendar.DisplayMode);
+            var june = item.GetVisualDescendants().OfType<CalendarButton>().Single(b => b.Classes.Contains(":btnfocused"));
+            Assert.Equal(6, ((DateTime)june.DataContext).Month);
+            Assert.False(june.IsFocused);
+            Assert.True(june.Part<Border>("FocusVisual").IsVisible);
         }
 
         [AvaloniaFact]
