@@ -295,7 +295,7 @@ namespace CompiledAvaloniaXaml {
 
             // MinMaxCloseControl /template/ Button#MaxRestoreButton
             style = new global::Avalonia.Styling.Style{Selector = global::Avalonia.Styling.Selectors.Name(global::Avalonia.Styling.Selectors.OfType(global::Avalonia.Styling.Selectors.Template(global::Avalonia.Styling.Selectors.OfType(null, typeof(global::FluentAvalonia.UI.Controls.Primitives.MinMaxCloseControl))), typeof(global::Avalonia.Controls.Button)), "MaxRestoreButton")};
-            style.Setters.Add(new global::Avalonia.Styling.Setter{Property = global::Avalonia.Controls.ContentControl.ContentProperty, Value = "\uE15B"});
+            style.Setters.Add(new global::Avalonia.Styling.Setter{Property = global::Avalonia.Controls.ContentControl.ContentProperty, Value = "\uE922"});
             styles.Add(style);
 
             // MinMaxCloseControl:maximized /template/ Button#MaxRestoreButton

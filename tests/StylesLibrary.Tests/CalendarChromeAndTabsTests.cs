@@ -179,7 +179,7 @@ namespace StylesLibrary.Tests
             Assert.Equal("Body", ShownText(window.Presenter));
             var control = window.TemplateChildren<MinMaxCloseControl>().Single();
             var maximise = control.Part<Button>("MaxRestoreButton");
-            Assert.Equal(new[] { "\uE921", "\uE15B", "\uE8BB" }, new[] { "MinimizeButton", "MaxRestoreButton", "CloseButton" }.Select(n => ShownText(control.Part<Button>(n))));
+            Assert.Equal(new[] { "\uE921", "\uE922", "\uE8BB" }, new[] { "MinimizeButton", "MaxRestoreButton", "CloseButton" }.Select(n => ShownText(control.Part<Button>(n))));
             Assert.Same(styles.Resources["SymbolThemeFontFamily"], maximise.FontFamily);
 
             var surface = maximise.TemplateChildren<Border>().Single();
