@@ -49,7 +49,7 @@ namespace CompiledAvaloniaXaml {
             autoCompleteBoxStyle.Setters.Add(new Setter(TemplatedControl.BorderThicknessProperty, new DynamicResourceExtension("TextControlBorderThemeThickness")));
             autoCompleteBoxStyle.Setters.Add(new Setter(TemplatedControl.FontSizeProperty, new DynamicResourceExtension("ControlContentThemeFontSize")));
             autoCompleteBoxStyle.Setters.Add(new Setter(TemplatedControl.PaddingProperty, new DynamicResourceExtension("TextControlThemePadding")));
-            autoCompleteBoxStyle.Setters.Add(new Setter(AutoCompleteBox.MaxDropDownHeightProperty, new DynamicResourceExtension("AutoCompleteListMaxHeight")));
+            autoCompleteBoxStyle.Setters.Add(new Setter(AutoCompleteBox.MaxDropDownHeightProperty, new DynamicResourceExtension("AutoSuggestListMaxHeight")));
             autoCompleteBoxStyle.Setters.Add(new Setter(TemplatedControl.CornerRadiusProperty, new DynamicResourceExtension("ControlCornerRadius")));
 
             Setter templateSetter = new Setter();

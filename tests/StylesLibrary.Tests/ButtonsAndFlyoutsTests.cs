@@ -32,9 +32,13 @@ namespace StylesLibrary.Tests
         [AvaloniaFact]
         public void AutoCompleteBoxOpensTheMatchingItemsWhenAPrefixIsTyped()
         {
-            using var _ = Host.AddStyles(StylesBuilder.CreateStyles(Host.Services));
+            var styles = StylesBuilder.CreateStyles(Host.Services);
+            // The drop-down's height limit follows the key these styles add.
+            styles.Resources["AutoSuggestListMaxHeight"] = 200d;
+            using var _ = Host.AddStyles(styles);
             var box = new AutoCompleteBox { ItemsSource = new[] { "apple", "apricot", "banana" }, Width = 200 };
             var window = Host.Show(box);
+            Assert.Equal(200, box.MaxDropDownHeight);
             box.Part<TextBox>("PART_TextBox").Focus();
             window.KeyTextInput("ap");
             Host.Settle();
