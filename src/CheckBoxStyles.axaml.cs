@@ -166,7 +166,7 @@ namespace CompiledAvaloniaXaml
 			EndStyle(rectangleStyle);
 
 			var glyphStyle = BeginStyle(Part(CheckBoxSelector(), typeof(FontIcon), "CheckGlyph"));
-			glyphStyle.Setters.Add(Dynamic(IconElement.ForegroundProperty, "CheckBoxCheckGlpyhForegroundUnchecked"));
+			glyphStyle.Setters.Add(Dynamic(IconElement.ForegroundProperty, "CheckBoxCheckGlyphForegroundUnchecked"));
 			// The glyph is hidden by default. The unchecked hover, pressed and disabled styles
 			// below set no opacity, so the glyph stays hidden in those states.
 			glyphStyle.Setters.Add(new Setter(Visual.OpacityProperty, 0D));

@@ -196,15 +196,13 @@ namespace CompiledAvaloniaXaml
             styles.Add(disabledGestureTextStyle);
 
             var disabledChevronStyle = new global::Avalonia.Styling.Style();
-            // This rule and the open-state rule below look for PART_ChevronPath as a Path and set
-            // its Fill. The other arrow rules look for it as a SymbolIcon and set its Foreground.
-            disabledChevronStyle.Selector = global::Avalonia.Styling.Selectors.Name(global::Avalonia.Styling.Selectors.OfType(global::Avalonia.Styling.Selectors.Template(global::Avalonia.Styling.Selectors.Class(global::Avalonia.Styling.Selectors.OfType(null, typeof(global::Avalonia.Controls.MenuItem)), ":disabled")), typeof(global::Avalonia.Controls.Shapes.Path)), "PART_ChevronPath");
-            disabledChevronStyle.Setters.Add(new global::Avalonia.Styling.Setter() { Property = global::Avalonia.Controls.Shapes.Shape.FillProperty, Value = new global::Avalonia.Markup.Xaml.MarkupExtensions.DynamicResourceExtension("MenuFlyoutSubItemChevronDisabled").ProvideValue(context) });
+            disabledChevronStyle.Selector = global::Avalonia.Styling.Selectors.Name(global::Avalonia.Styling.Selectors.OfType(global::Avalonia.Styling.Selectors.Template(global::Avalonia.Styling.Selectors.Class(global::Avalonia.Styling.Selectors.OfType(null, typeof(global::Avalonia.Controls.MenuItem)), ":disabled")), typeof(global::FluentAvalonia.UI.Controls.SymbolIcon)), "PART_ChevronPath");
+            disabledChevronStyle.Setters.Add(new global::Avalonia.Styling.Setter() { Property = global::FluentAvalonia.UI.Controls.IconElement.ForegroundProperty, Value = new global::Avalonia.Markup.Xaml.MarkupExtensions.DynamicResourceExtension("MenuFlyoutSubItemChevronDisabled").ProvideValue(context) });
             styles.Add(disabledChevronStyle);
 
             var openChevronStyle = new global::Avalonia.Styling.Style();
-            openChevronStyle.Selector = global::Avalonia.Styling.Selectors.Name(global::Avalonia.Styling.Selectors.OfType(global::Avalonia.Styling.Selectors.Template(global::Avalonia.Styling.Selectors.Class(global::Avalonia.Styling.Selectors.OfType(null, typeof(global::Avalonia.Controls.MenuItem)), ":open")), typeof(global::Avalonia.Controls.Shapes.Path)), "PART_ChevronPath");
-            openChevronStyle.Setters.Add(new global::Avalonia.Styling.Setter() { Property = global::Avalonia.Controls.Shapes.Shape.FillProperty, Value = new global::Avalonia.Markup.Xaml.MarkupExtensions.DynamicResourceExtension("MenuFlyoutSubItemChevronSubMenuOpened").ProvideValue(context) });
+            openChevronStyle.Selector = global::Avalonia.Styling.Selectors.Name(global::Avalonia.Styling.Selectors.OfType(global::Avalonia.Styling.Selectors.Template(global::Avalonia.Styling.Selectors.Class(global::Avalonia.Styling.Selectors.OfType(null, typeof(global::Avalonia.Controls.MenuItem)), ":open")), typeof(global::FluentAvalonia.UI.Controls.SymbolIcon)), "PART_ChevronPath");
+            openChevronStyle.Setters.Add(new global::Avalonia.Styling.Setter() { Property = global::FluentAvalonia.UI.Controls.IconElement.ForegroundProperty, Value = new global::Avalonia.Markup.Xaml.MarkupExtensions.DynamicResourceExtension("MenuFlyoutSubItemChevronSubMenuOpened").ProvideValue(context) });
             styles.Add(openChevronStyle);
 
             // An item with the :empty pseudo-class hides its submenu arrow, so an arrow only

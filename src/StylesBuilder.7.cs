@@ -369,7 +369,7 @@ namespace CompiledAvaloniaXaml
                         p11 = p69;
                         p3.PushParent(p11);
                         p69.Property = Avalonia.Controls.TextBlock.ForegroundProperty;
-                        p69.Value = new global::Avalonia.Markup.Xaml.MarkupExtensions.DynamicResourceExtension((object)@"TextFillColorSecondaryBrush").ProvideValue(p3);
+                        p69.Value = new global::Avalonia.Markup.Xaml.MarkupExtensions.DynamicResourceExtension((object)@"TextFillColorPrimaryBrush").ProvideValue(p3);
                         p3.PopParent();
                         p68.Setters.Add(p69);
                     }
