@@ -59,7 +59,7 @@ namespace CompiledAvaloniaXaml {
             context.PushParent(template);
             // The template content is deferred: Build runs once per templated box, each time the
             // template is applied, so every box gets its own visual tree.
-            template.Content = XamlIlRuntimeHelpers.DeferredTransformationFactoryV2<Control>(TemplateClosure.Build, context);
+            template.Content = XamlIlRuntimeHelpers.DeferredTransformationFactoryV2<Control>(AutoCompleteBoxTemplateClosure.Build, context);
             // Pops run in reverse order: template, then setter, then style, then styles.
             context.PopParent();
             templateSetter.Value = template;

@@ -152,7 +152,7 @@ namespace CompiledAvaloniaXaml
 			// CheckBox that uses the template.
 			var template = new ControlTemplate();
 			context.PushParent(template);
-			template.Content = XamlIlRuntimeHelpers.DeferredTransformationFactoryV2<Control>(XamlClosure_22.Build, context);
+			template.Content = XamlIlRuntimeHelpers.DeferredTransformationFactoryV2<Control>(CheckBoxTemplateClosure.Build, context);
 			context.PopParent();
 			templateSetter.Value = template;
 			context.PopParent();

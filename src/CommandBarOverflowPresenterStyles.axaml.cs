@@ -55,7 +55,7 @@ namespace CompiledAvaloniaXaml
             context.PushParent(template);
             // The template content is built by a deferred factory, so a fresh visual tree is
             // created each time the template is applied, not shared between presenters.
-            template.Content = XamlIlRuntimeHelpers.DeferredTransformationFactoryV2<Control>(new Func<IServiceProvider, object>(XamlClosure_139.Build), context);
+            template.Content = XamlIlRuntimeHelpers.DeferredTransformationFactoryV2<Control>(new Func<IServiceProvider, object>(CommandBarOverflowPresenterTemplateClosure.Build), context);
             context.PopParent();
             templateSetter.Value = template;
             context.PopParent();
@@ -107,7 +107,7 @@ namespace CompiledAvaloniaXaml
                 Property = TemplatedControl.TemplateProperty,
                 Value = new ControlTemplate
                 {
-                    Content = XamlIlRuntimeHelpers.DeferredTransformationFactoryV2<Control>(new Func<IServiceProvider, object>(XamlClosure_140.Build), context)
+                    Content = XamlIlRuntimeHelpers.DeferredTransformationFactoryV2<Control>(new Func<IServiceProvider, object>(CommandBarSeparatorTemplateClosure.Build), context)
                 }
             });
             context.PopParent();

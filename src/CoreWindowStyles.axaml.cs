@@ -101,7 +101,7 @@ namespace CompiledAvaloniaXaml {
             // content never lands on minimize, maximize or close.
             style.Setters.Add(new global::Avalonia.Styling.Setter{Property = global::Avalonia.Input.InputElement.FocusableProperty, Value = false});
             style.Setters.Add(new global::Avalonia.Styling.Setter{Property = global::Avalonia.Controls.Primitives.TemplatedControl.TemplateProperty,
-                Value = new global::Avalonia.Markup.Xaml.Templates.ControlTemplate{Content = (global::System.Func<global::System.IServiceProvider, object>)global::Avalonia.Markup.Xaml.XamlIl.Runtime.XamlIlRuntimeHelpers.DeferredTransformationFactoryV2<global::Avalonia.Controls.Control>(new global::System.Func<global::System.IServiceProvider, object>(XamlClosure_147.Build), xamlIlContext)}});
+                Value = new global::Avalonia.Markup.Xaml.Templates.ControlTemplate{Content = global::Avalonia.Markup.Xaml.XamlIl.Runtime.XamlIlRuntimeHelpers.DeferredTransformationFactoryV2<global::Avalonia.Controls.Control>(new global::System.Func<global::System.IServiceProvider, object>(SystemCaptionButtonTemplateClosure.Build), xamlIlContext)}});
             xamlIlContext.PopParent();
             styles.Add(style);
 
@@ -282,7 +282,7 @@ namespace CompiledAvaloniaXaml {
             // vertically to fill it, because SystemCaption sets VerticalAlignment to Stretch.
             style.Setters.Add(new global::Avalonia.Styling.Setter{Property = global::Avalonia.Layout.Layoutable.HeightProperty, Value = 32.0});
             style.Setters.Add(new global::Avalonia.Styling.Setter{Property = global::Avalonia.Controls.Primitives.TemplatedControl.TemplateProperty,
-                Value = new global::Avalonia.Markup.Xaml.Templates.ControlTemplate{Content = (global::System.Func<global::System.IServiceProvider, object>)global::Avalonia.Markup.Xaml.XamlIl.Runtime.XamlIlRuntimeHelpers.DeferredTransformationFactoryV2<global::Avalonia.Controls.Control>(new global::System.Func<global::System.IServiceProvider, object>(XamlClosure_148.Build), xamlIlContext)}});
+                Value = new global::Avalonia.Markup.Xaml.Templates.ControlTemplate{Content = global::Avalonia.Markup.Xaml.XamlIl.Runtime.XamlIlRuntimeHelpers.DeferredTransformationFactoryV2<global::Avalonia.Controls.Control>(new global::System.Func<global::System.IServiceProvider, object>(MinMaxCloseControlTemplateClosure.Build), xamlIlContext)}});
             styles.Add(style);
 
             // MinMaxCloseControl /template/ Button#MinimizeButton
@@ -382,7 +382,7 @@ namespace CompiledAvaloniaXaml {
             xamlIlContext.PopParent();
             style.Setters.Add(setter);
             style.Setters.Add(new global::Avalonia.Styling.Setter{Property = global::Avalonia.Controls.Primitives.TemplatedControl.TemplateProperty,
-                Value = new global::Avalonia.Markup.Xaml.Templates.ControlTemplate{Content = (global::System.Func<global::System.IServiceProvider, object>)global::Avalonia.Markup.Xaml.XamlIl.Runtime.XamlIlRuntimeHelpers.DeferredTransformationFactoryV2<global::Avalonia.Controls.Control>(new global::System.Func<global::System.IServiceProvider, object>(XamlClosure_149.Build), xamlIlContext)}});
+                Value = new global::Avalonia.Markup.Xaml.Templates.ControlTemplate{Content = global::Avalonia.Markup.Xaml.XamlIl.Runtime.XamlIlRuntimeHelpers.DeferredTransformationFactoryV2<global::Avalonia.Controls.Control>(new global::System.Func<global::System.IServiceProvider, object>(CoreWindowTemplateClosure.Build), xamlIlContext)}});
             xamlIlContext.PopParent();
             styles.Add(style);
 

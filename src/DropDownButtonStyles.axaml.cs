@@ -109,15 +109,15 @@ namespace CompiledAvaloniaXaml
             AddDynamicResourceSetter(buttonStyle, TemplatedControl.FontSizeProperty, "ControlContentThemeFontSize");
             AddDynamicResourceSetter(buttonStyle, TemplatedControl.CornerRadiusProperty, "ControlCornerRadius");
 
-            // The template's content is built lazily through TemplateContentBuilder.Build each
-            // time the template is applied, with the captured context, rather than here.
+            // The template's content is built lazily through DropDownButtonTemplateClosure.Build
+            // each time the template is applied, with the captured context, rather than here.
             var templateSetter = new Setter();
             context.PushParent(templateSetter);
             templateSetter.Property = TemplatedControl.TemplateProperty;
             var template = new ControlTemplate();
             context.PushParent(template);
             template.Content = XamlIlRuntimeHelpers.DeferredTransformationFactoryV2<Control>(
-                new Func<IServiceProvider, object>(TemplateContentBuilder.Build), context);
+                new Func<IServiceProvider, object>(DropDownButtonTemplateClosure.Build), context);
             context.PopParent();
             templateSetter.Value = template;
             context.PopParent();

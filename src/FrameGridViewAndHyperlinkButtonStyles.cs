@@ -34,7 +34,7 @@ namespace CompiledAvaloniaXaml
                 Property = global::Avalonia.Controls.Primitives.TemplatedControl.TemplateProperty,
                 Value = new global::Avalonia.Markup.Xaml.Templates.ControlTemplate
                 {
-                    Content = global::Avalonia.Markup.Xaml.XamlIl.Runtime.XamlIlRuntimeHelpers.DeferredTransformationFactoryV2<global::Avalonia.Controls.Control>(XamlClosure_154.Build, context)
+                    Content = global::Avalonia.Markup.Xaml.XamlIl.Runtime.XamlIlRuntimeHelpers.DeferredTransformationFactoryV2<global::Avalonia.Controls.Control>(FrameTemplateClosure.Build, context)
                 }
             });
             obj.Add(frameStyle);
@@ -130,7 +130,7 @@ namespace CompiledAvaloniaXaml
                 Property = global::Avalonia.Controls.Primitives.TemplatedControl.TemplateProperty,
                 Value = new global::Avalonia.Markup.Xaml.Templates.ControlTemplate
                 {
-                    Content = global::Avalonia.Markup.Xaml.XamlIl.Runtime.XamlIlRuntimeHelpers.DeferredTransformationFactoryV2<global::Avalonia.Controls.Control>(XamlClosure_156.Build, context)
+                    Content = global::Avalonia.Markup.Xaml.XamlIl.Runtime.XamlIlRuntimeHelpers.DeferredTransformationFactoryV2<global::Avalonia.Controls.Control>(HyperlinkButtonTemplateClosure.Build, context)
                 }
             });
             context.PopParent();

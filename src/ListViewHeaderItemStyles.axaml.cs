@@ -161,10 +161,11 @@ namespace CompiledAvaloniaXaml {
                     var obj15 = new global::Avalonia.Markup.Xaml.Templates.ControlTemplate();
                     {
                         context.PushParent(obj15);
-                        // The template content is built lazily by XamlClosure_160.Build each time
-                        // a control applies the template, using the captured context, so each
-                        // header item gets its own visual tree.
-                        obj15.Content = global::Avalonia.Markup.Xaml.XamlIl.Runtime.XamlIlRuntimeHelpers.DeferredTransformationFactoryV2<Avalonia.Controls.Control>(XamlClosure_160.Build, context);
+                        // The template content is built lazily by
+                        // ListViewHeaderItemTemplateClosure.Build each time a control applies the
+                        // template, using the captured context, so each header item gets its own
+                        // visual tree.
+                        obj15.Content = global::Avalonia.Markup.Xaml.XamlIl.Runtime.XamlIlRuntimeHelpers.DeferredTransformationFactoryV2<Avalonia.Controls.Control>(ListViewHeaderItemTemplateClosure.Build, context);
                         context.PopParent();
                     }
                     obj14.Value = obj15;

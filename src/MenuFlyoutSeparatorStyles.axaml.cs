@@ -81,7 +81,7 @@ namespace CompiledAvaloniaXaml
                                 // The template body is not built here; the closure runs each time
                                 // a separator applies its template, so each control gets its own
                                 // visual tree.
-                                __self5.Content = global::Avalonia.Markup.Xaml.XamlIl.Runtime.XamlIlRuntimeHelpers.DeferredTransformationFactoryV2<global::Avalonia.Controls.Control>(new global::System.Func<global::System.IServiceProvider, object>(ControlTemplateClosure.Build), __context);
+                                __self5.Content = global::Avalonia.Markup.Xaml.XamlIl.Runtime.XamlIlRuntimeHelpers.DeferredTransformationFactoryV2<global::Avalonia.Controls.Control>(new global::System.Func<global::System.IServiceProvider, object>(MenuFlyoutSeparatorTemplateClosure.Build), __context);
                             }
                             __context.PopParent();
                             object __value3;

@@ -110,10 +110,10 @@ namespace CompiledAvaloniaXaml {
                 {
                     var template = new ControlTemplate();
                     context.PushParent(template);
-                    // The template body is deferred, so TemplateBuilder.Build runs once for each
-                    // item that applies the template rather than once here. Each item gets its own
-                    // visual tree.
-                    template.Content = XamlIlRuntimeHelpers.DeferredTransformationFactoryV2<Control>(new Func<IServiceProvider, object>(TemplateBuilder.Build), context);
+                    // The template body is deferred, so RadioMenuFlyoutItemTemplateBuilder.Build
+                    // runs once for each item that applies the template rather than once here.
+                    // Each item gets its own visual tree.
+                    template.Content = XamlIlRuntimeHelpers.DeferredTransformationFactoryV2<Control>(new Func<IServiceProvider, object>(RadioMenuFlyoutItemTemplateBuilder.Build), context);
                     context.PopParent();
                     setter.Value = (template);
                 }

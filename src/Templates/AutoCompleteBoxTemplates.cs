@@ -11,7 +11,7 @@ namespace CompiledAvaloniaXaml
         /// AutoCompleteBox: the text box the user types in, and the drop-down popup whose list the
         /// box fills with the matching items.
         /// </summary>
-        internal static class TemplateClosure
+        internal static class AutoCompleteBoxTemplateClosure
         {
             public static object Build(IServiceProvider sp) => new Grid
             {

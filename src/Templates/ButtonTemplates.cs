@@ -18,7 +18,7 @@ namespace CompiledAvaloniaXaml
         /// (<c>ContentPresenter#ContentPresenter</c>) and the chevron (<c>TextBlock#ChevronTextBlock</c>),
         /// a glyph of the symbol font that the styles colour.
         /// </summary>
-        internal static class TemplateContentBuilder
+        internal static class DropDownButtonTemplateClosure
         {
             public static object Build(IServiceProvider sp) => new Border
             {
@@ -40,7 +40,7 @@ namespace CompiledAvaloniaXaml
         }
 
         /// <summary>Hyperlink button: one presenter named ContentPresenter draws it all.</summary>
-        internal static class XamlClosure_156
+        internal static class HyperlinkButtonTemplateClosure
         {
             public static object Build(IServiceProvider sp) => ContentPresenterPart(sp, "ContentPresenter");
         }

@@ -15,7 +15,7 @@ namespace CompiledAvaloniaXaml
         /// <c>FontIcon#CheckGlyph</c>) and <c>ContentPresenter#ContentPresenter</c>. The box and
         /// the glyph take their brushes, opacity and glyph from the styles alone.
         /// </summary>
-        internal static class XamlClosure_22
+        internal static class CheckBoxTemplateClosure
         {
             public static object Build(IServiceProvider sp)
             {

@@ -12,7 +12,7 @@ namespace CompiledAvaloniaXaml
         /// CommandBarOverflowPresenter: a border round a scroll viewer that takes the owner's
         /// scroll-bar settings, round the items presenter and the owner's panel.
         /// </summary>
-        internal static class XamlClosure_139
+        internal static class CommandBarOverflowPresenterTemplateClosure
         {
             public static object Build(IServiceProvider sp) => new Border
             {
@@ -29,7 +29,7 @@ namespace CompiledAvaloniaXaml
         /// CommandBarSeparator: one border drawn in the owner's foreground, inset by its padding.
         /// Its size, corners and alignment come from the separator's part styles.
         /// </summary>
-        internal static class XamlClosure_140
+        internal static class CommandBarSeparatorTemplateClosure
         {
             public static object Build(IServiceProvider sp) => new Border()
                 .Bound(Border.BackgroundProperty, TemplatedControl.ForegroundProperty)

@@ -14,7 +14,7 @@ namespace CompiledAvaloniaXaml
         /// A caption button: its glyph in a border, both coloured by the styles, over a surface that
         /// takes the pointer whatever brushes the app's resources give the border.
         /// </summary>
-        internal static class XamlClosure_147
+        internal static class SystemCaptionButtonTemplateClosure
         {
             public static object Build(IServiceProvider sp) => new Border
             {
@@ -35,7 +35,7 @@ namespace CompiledAvaloniaXaml
         /// MinMaxCloseControl: its three caption buttons in a row, named for the styles and
         /// registered under the part names its caption-button base finds and clicks them by.
         /// </summary>
-        internal static class XamlClosure_148
+        internal static class MinMaxCloseControlTemplateClosure
         {
             public static object Build(IServiceProvider sp) => new StackPanel
             {
@@ -53,7 +53,7 @@ namespace CompiledAvaloniaXaml
         /// (<c>Panel#DefaultTitleBar</c> with <c>TextBlock#TitleText</c>, and the min/max/close
         /// buttons at its right) over the window's content in its layer manager.
         /// </summary>
-        internal static class XamlClosure_149
+        internal static class CoreWindowTemplateClosure
         {
             public static object Build(IServiceProvider sp) => new Border
             {

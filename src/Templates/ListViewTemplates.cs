@@ -5,7 +5,7 @@ namespace CompiledAvaloniaXaml
     internal partial class StylesBuilder
     {
         /// <summary>ListViewHeaderItem: one presenter with the owner's background, padding and alignments.</summary>
-        internal static class XamlClosure_160
+        internal static class ListViewHeaderItemTemplateClosure
         {
             public static object Build(IServiceProvider sp) => ContentPresenterPart(sp);
         }

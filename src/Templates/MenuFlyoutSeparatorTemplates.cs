@@ -11,7 +11,7 @@ namespace CompiledAvaloniaXaml
         /// MenuFlyoutSeparator: a line in its background, inset by its padding. Its style sets no
         /// height, so the line takes the separator height the menu item styles give.
         /// </summary>
-        internal static class ControlTemplateClosure
+        internal static class MenuFlyoutSeparatorTemplateClosure
         {
             public static object Build(IServiceProvider sp) => new Border()
                 .Bound(Border.BackgroundProperty, TemplatedControl.BackgroundProperty)

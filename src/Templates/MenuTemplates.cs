@@ -157,7 +157,7 @@ namespace CompiledAvaloniaXaml
         /// RadioMenuFlyoutItem: <c>Border#LayoutRoot</c> round <c>Grid#LayoutRootGrid</c>, which
         /// holds the check glyph, the icon and the text in one cell, and the gesture text.
         /// </summary>
-        internal static class TemplateBuilder
+        internal static class RadioMenuFlyoutItemTemplateBuilder
         {
             public static object Build(IServiceProvider sp) => new Border
             {

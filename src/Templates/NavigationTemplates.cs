@@ -25,7 +25,7 @@ namespace CompiledAvaloniaXaml
         }
 
         /// <summary>Frame: one presenter of the page it shows.</summary>
-        internal static class XamlClosure_154
+        internal static class FrameTemplateClosure
         {
             public static object Build(IServiceProvider sp) => ContentPresenterPart(sp);
         }
