@@ -18,7 +18,7 @@ namespace CompiledAvaloniaXaml {
             // The context tracks the parent chain and root object during construction, so every
             // PushParent below needs a matching PopParent before the method returns.
             global::XamlIlContext.Context<Styles> context = new global::XamlIlContext.Context<Styles>(serviceProvider, new object[] {
-                        StyleSingletons.Singleton}, SourceUri);
+                        AutoCompleteBoxStylesNamespaceInfo.Singleton}, SourceUri);
             context.RootObject = styles;
             context.IntermediateRoot = styles;
             context.PushParent(styles);

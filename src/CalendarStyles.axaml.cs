@@ -17,9 +17,9 @@ namespace CompiledAvaloniaXaml
     {
         public static void PopulateCalendarStyles(IServiceProvider serviceProvider, Styles styles)
         {
-            // The context carries the shared resources and the source URI, so resource lookups and
+            // The context carries the namespace info and the source URI, so resource lookups and
             // relative paths inside these styles resolve against the calendar styles file.
-            XamlIlContext.Context<Styles> context = new XamlIlContext.Context<Styles>(serviceProvider, new object[] { SharedResources.Singleton }, "avares://FluentAvalonia/Styling/BasicControls/CalendarStyles.axaml");
+            XamlIlContext.Context<Styles> context = new XamlIlContext.Context<Styles>(serviceProvider, new object[] { CalendarStylesNamespaceInfo.Singleton }, "avares://FluentAvalonia/Styling/BasicControls/CalendarStyles.axaml");
             context.RootObject = styles;
             context.IntermediateRoot = styles;
             // The root stays on the parent stack until the end of the method, so every style below

@@ -17,7 +17,7 @@ namespace CompiledAvaloniaXaml
 	{
 		public static void Populate(IServiceProvider serviceProvider, Styles styles)
 		{
-			var context = new XamlIlContext.Context<Styles>(serviceProvider, new object[] { eh.Singleton }, "avares://FluentAvalonia/Styling/BasicControls/CheckBoxStyles.axaml");
+			var context = new XamlIlContext.Context<Styles>(serviceProvider, new object[] { CheckBoxStylesNamespaceInfo.Singleton }, "avares://FluentAvalonia/Styling/BasicControls/CheckBoxStyles.axaml");
 			context.RootObject = styles;
 			context.IntermediateRoot = styles;
 			context.PushParent(styles);

@@ -27,7 +27,7 @@ namespace CompiledAvaloniaXaml {
         /// </summary>
         public static void PopulateStyle(System.IServiceProvider isp, Avalonia.Styling.Style root) {
             XamlIlContext.Context<Avalonia.Styling.Style> @context = new XamlIlContext.Context<Avalonia.Styling.Style>(isp, new object[] {
-                        SingletonHolder.Singleton}, "avares://FluentAvalonia/Styling/BasicControls/ContentControlStyles.axaml");
+                        ContentControlStylesNamespaceInfo.Singleton}, "avares://FluentAvalonia/Styling/BasicControls/ContentControlStyles.axaml");
             @context.RootObject = root;
             @context.IntermediateRoot = root;
             Avalonia.Styling.Style @z = ((Avalonia.Styling.Style)(root));

@@ -17,7 +17,7 @@ namespace CompiledAvaloniaXaml {
             // The context carries the service provider and this resource URI so that
             // DynamicResource and StaticResource lookups, and the brush converter, resolve
             // relative to this style file.
-            XamlIlContext.Context<global::Avalonia.Styling.Styles> xamlIlContext = new XamlIlContext.Context<global::Avalonia.Styling.Styles>(serviceProvider, new object[]{NamespaceInfoProvider.Singleton}, "avares://FluentAvalonia/Styling/Controls/CoreWindowStyles.axaml");
+            XamlIlContext.Context<global::Avalonia.Styling.Styles> xamlIlContext = new XamlIlContext.Context<global::Avalonia.Styling.Styles>(serviceProvider, new object[]{CoreWindowStylesNamespaceInfo.Singleton}, "avares://FluentAvalonia/Styling/Controls/CoreWindowStyles.axaml");
             xamlIlContext.RootObject = styles;
             xamlIlContext.IntermediateRoot = styles;
             // The parent stack has to mirror nesting (styles, style, setter, brush). Every

@@ -26,7 +26,7 @@ namespace CompiledAvaloniaXaml
         public static void PopulateStyles2(IServiceProvider serviceProvider, Styles root)
         {
             var context = new XamlIlContext.Context<Styles>(
-                serviceProvider, new object[] { ServiceSingletons.Singleton },
+                serviceProvider, new object[] { DropDownButtonStylesNamespaceInfo.Singleton },
                 "avares://FluentAvalonia/Styling/Controls/DropDownButtonStyles.axaml");
             context.RootObject = root;
             context.IntermediateRoot = root;

@@ -11,7 +11,7 @@ namespace CompiledAvaloniaXaml
 
         public static void PopulateFrameStyles(global::System.IServiceProvider sp, global::Avalonia.Styling.Styles obj)
         {
-            var context = new global::XamlIlContext.Context<global::Avalonia.Styling.Styles>(sp, new object[] { gk.Singleton }, "avares://FluentAvalonia/Styling/Controls/FrameStyles.axaml");
+            var context = new global::XamlIlContext.Context<global::Avalonia.Styling.Styles>(sp, new object[] { FrameStylesNamespaceInfo.Singleton }, "avares://FluentAvalonia/Styling/Controls/FrameStyles.axaml");
             context.RootObject = obj;
             context.IntermediateRoot = obj;
 
@@ -60,7 +60,7 @@ namespace CompiledAvaloniaXaml
 
         public static void PopulateHyperlinkButtonStyles(global::System.IServiceProvider sp, global::Avalonia.Styling.Styles obj)
         {
-            var context = new global::XamlIlContext.Context<global::Avalonia.Styling.Styles>(sp, new object[] { gn.Singleton }, "avares://FluentAvalonia/Styling/Controls/HyperlinkButtonStyles.axaml");
+            var context = new global::XamlIlContext.Context<global::Avalonia.Styling.Styles>(sp, new object[] { HyperlinkButtonStylesNamespaceInfo.Singleton }, "avares://FluentAvalonia/Styling/Controls/HyperlinkButtonStyles.axaml");
             context.RootObject = obj;
             context.IntermediateRoot = obj;
             context.PushParent(obj);

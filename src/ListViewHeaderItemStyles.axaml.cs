@@ -22,7 +22,7 @@ namespace CompiledAvaloniaXaml {
         }
         public static void PopulateHeaderItemStyles(global::System.IServiceProvider prov, global::Avalonia.Styling.Styles rootInstance) {
             var context = (XamlIlContext.Context<global::Avalonia.Styling.Styles>)new
-            XamlIlContext.Context<global::Avalonia.Styling.Styles>(prov, new object[] { gq.Singleton }, "avares://FluentAvalonia/Styling/Controls/ListViewHeaderItemStyles.axaml");
+            XamlIlContext.Context<global::Avalonia.Styling.Styles>(prov, new object[] { ListViewHeaderItemStylesNamespaceInfo.Singleton }, "avares://FluentAvalonia/Styling/Controls/ListViewHeaderItemStyles.axaml");
             context.RootObject = rootInstance;;
             context.IntermediateRoot = rootInstance;
             context.PushParent(rootInstance);
@@ -213,7 +213,7 @@ namespace CompiledAvaloniaXaml {
         /// </summary>
         public static void PopulateListViewStyles(global::System.IServiceProvider prov, global::Avalonia.Styling.Styles rootInstance) {
             var context = (XamlIlContext.Context<global::Avalonia.Styling.Styles>)new
-            XamlIlContext.Context<global::Avalonia.Styling.Styles>(prov, new object[] { gs.Singleton }, "avares://FluentAvalonia/Styling/Controls/ListViewStyles.axaml");
+            XamlIlContext.Context<global::Avalonia.Styling.Styles>(prov, new object[] { ListViewStylesNamespaceInfo.Singleton }, "avares://FluentAvalonia/Styling/Controls/ListViewStyles.axaml");
             context.RootObject = rootInstance;;
             context.IntermediateRoot = rootInstance;
             if ((object)rootInstance is global::Avalonia.StyledElement nameScopeElement)

@@ -15,7 +15,7 @@ namespace CompiledAvaloniaXaml
         }
         // Styling/Controls/MenuFlyoutSeparatorStyles.axaml
         public static void PopulateStyles4(global::System.IServiceProvider serviceProvider, global::Avalonia.Styling.Styles __root)
-        { XamlIlContext.Context<global::Avalonia.Styling.Styles> __context = new XamlIlContext.Context<global::Avalonia.Styling.Styles>(serviceProvider, new object[]{ SingletonProvider.Singleton }, "avares://FluentAvalonia/Styling/Controls/MenuFlyoutSeparatorStyles.axaml");
+        { XamlIlContext.Context<global::Avalonia.Styling.Styles> __context = new XamlIlContext.Context<global::Avalonia.Styling.Styles>(serviceProvider, new object[]{ MenuFlyoutSeparatorStylesNamespaceInfo.Singleton }, "avares://FluentAvalonia/Styling/Controls/MenuFlyoutSeparatorStyles.axaml");
             __context.RootObject = __root;
             __context.IntermediateRoot = __root;
             var __self0 = __root;

@@ -29,7 +29,7 @@ namespace CompiledAvaloniaXaml {
             // The context carries the resource URI and the parent stack that markup extensions
             // read while they resolve. Every PushParent below must be matched by a PopParent
             // before the next sibling starts, or later resources resolve against the wrong parent.
-            var context = new XamlIlContext.Context<Styles>(serviceProvider, new object[] { StyleKey.Singleton }, "avares://FluentAvalonia/Styling/Controls/RadioMenuFlyoutItemStyles.axaml" );
+            var context = new XamlIlContext.Context<Styles>(serviceProvider, new object[] { RadioMenuFlyoutItemStylesNamespaceInfo.Singleton }, "avares://FluentAvalonia/Styling/Controls/RadioMenuFlyoutItemStyles.axaml" );
             context.RootObject = rootStyles;
             context.IntermediateRoot = rootStyles;
             var styles = rootStyles;

@@ -22,7 +22,7 @@ namespace CompiledAvaloniaXaml
 
         public static void PopulateSplitButtonStyles(IServiceProvider serviceProvider, Styles styles)
         {
-            var context = new XamlIlContext.Context<Styles>(serviceProvider, new object[] { SingletonHolder2.Singleton }, SplitButtonStylesUri);
+            var context = new XamlIlContext.Context<Styles>(serviceProvider, new object[] { SplitButtonStylesNamespaceInfo.Singleton }, SplitButtonStylesUri);
             context.RootObject = styles;
             context.IntermediateRoot = styles;
             context.PushParent(styles);

@@ -58,23 +58,23 @@ namespace CompiledAvaloniaXaml
     internal partial class StylesBuilder
     {
         // The namespace-info singletons the populates hand their contexts, one per style file.
-        internal static class StyleSingletons { public static StyleNamespaceInfo Singleton => StyleNamespaceInfo.Instance; }
-        internal static class SingletonHolder2 { public static StyleNamespaceInfo Singleton => StyleNamespaceInfo.Instance; }
-        internal static class ServiceSingletons { public static StyleNamespaceInfo Singleton => StyleNamespaceInfo.Instance; }
+        internal static class AutoCompleteBoxStylesNamespaceInfo { public static StyleNamespaceInfo Singleton => StyleNamespaceInfo.Instance; }
+        internal static class SplitButtonStylesNamespaceInfo { public static StyleNamespaceInfo Singleton => StyleNamespaceInfo.Instance; }
+        internal static class DropDownButtonStylesNamespaceInfo { public static StyleNamespaceInfo Singleton => StyleNamespaceInfo.Instance; }
         internal static class CaptionButtonsStyleHost { public static StyleNamespaceInfo Singleton => StyleNamespaceInfo.Instance; }
         internal static class CarouselStyleHost { public static StyleNamespaceInfo Singleton => StyleNamespaceInfo.Instance; }
-        internal static class eh { public static StyleNamespaceInfo Singleton => StyleNamespaceInfo.Instance; }
+        internal static class CheckBoxStylesNamespaceInfo { public static StyleNamespaceInfo Singleton => StyleNamespaceInfo.Instance; }
         internal static class OverflowPresenterStyleProvider { public static StyleNamespaceInfo Singleton => StyleNamespaceInfo.Instance; }
         internal static class SeparatorStyleProvider { public static StyleNamespaceInfo Singleton => StyleNamespaceInfo.Instance; }
-        internal static class gk { public static StyleNamespaceInfo Singleton => StyleNamespaceInfo.Instance; }
-        internal static class gn { public static StyleNamespaceInfo Singleton => StyleNamespaceInfo.Instance; }
-        internal static class gq { public static StyleNamespaceInfo Singleton => StyleNamespaceInfo.Instance; }
-        internal static class gs { public static StyleNamespaceInfo Singleton => StyleNamespaceInfo.Instance; }
-        internal static class SingletonProvider { public static StyleNamespaceInfo Singleton => StyleNamespaceInfo.Instance; }
+        internal static class FrameStylesNamespaceInfo { public static StyleNamespaceInfo Singleton => StyleNamespaceInfo.Instance; }
+        internal static class HyperlinkButtonStylesNamespaceInfo { public static StyleNamespaceInfo Singleton => StyleNamespaceInfo.Instance; }
+        internal static class ListViewHeaderItemStylesNamespaceInfo { public static StyleNamespaceInfo Singleton => StyleNamespaceInfo.Instance; }
+        internal static class ListViewStylesNamespaceInfo { public static StyleNamespaceInfo Singleton => StyleNamespaceInfo.Instance; }
+        internal static class MenuFlyoutSeparatorStylesNamespaceInfo { public static StyleNamespaceInfo Singleton => StyleNamespaceInfo.Instance; }
         internal static class BackButtonNamespaceInfo { public static StyleNamespaceInfo Singleton => StyleNamespaceInfo.Instance; }
-        internal static class StyleKey { public static StyleNamespaceInfo Singleton => StyleNamespaceInfo.Instance; }
-        internal static class SharedResources { public static StyleNamespaceInfo Singleton => StyleNamespaceInfo.Instance; }
-        internal static class SingletonHolder { public static StyleNamespaceInfo Singleton => StyleNamespaceInfo.Instance; }
+        internal static class RadioMenuFlyoutItemStylesNamespaceInfo { public static StyleNamespaceInfo Singleton => StyleNamespaceInfo.Instance; }
+        internal static class CalendarStylesNamespaceInfo { public static StyleNamespaceInfo Singleton => StyleNamespaceInfo.Instance; }
+        internal static class ContentControlStylesNamespaceInfo { public static StyleNamespaceInfo Singleton => StyleNamespaceInfo.Instance; }
         internal static class DataValidationErrorsSingleton { public static StyleNamespaceInfo Singleton => StyleNamespaceInfo.Instance; }
         internal static class EmbeddableControlRootSingleton { public static StyleNamespaceInfo Singleton => StyleNamespaceInfo.Instance; }
         internal static class FocusAdornerSingleton { public static StyleNamespaceInfo Singleton => StyleNamespaceInfo.Instance; }
@@ -93,6 +93,6 @@ namespace CompiledAvaloniaXaml
         internal static class WindowNotificationManagerStylesProvider { public static StyleNamespaceInfo Singleton => StyleNamespaceInfo.Instance; }
         internal static class WindowStylesProvider { public static StyleNamespaceInfo Singleton => StyleNamespaceInfo.Instance; }
         internal static class ColorPickerButtonStylesProvider { public static StyleNamespaceInfo Singleton => StyleNamespaceInfo.Instance; }
-        internal static class NamespaceInfoProvider { public static StyleNamespaceInfo Singleton => StyleNamespaceInfo.Instance; }
+        internal static class CoreWindowStylesNamespaceInfo { public static StyleNamespaceInfo Singleton => StyleNamespaceInfo.Instance; }
     }
 }
