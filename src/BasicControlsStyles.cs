@@ -73,7 +73,7 @@ namespace CompiledAvaloniaXaml
             var templateResource = new global::Avalonia.Markup.Xaml.MarkupExtensions.StaticResourceExtension("InlineDataValidationContentTemplate");
             // ProvideTargetProperty is set only for the duration of ProvideValue and cleared right
             // after, so the next markup extension never sees a stale target property.
-            __avalonia_xaml_factory_context.ProvideTargetProperty = XamlIlHelpers.zv();
+            __avalonia_xaml_factory_context.ProvideTargetProperty = XamlIlHelpers.SetterValuePropertyInfo();
             var templateValue = templateResource.ProvideValue(__avalonia_xaml_factory_context);
             __avalonia_xaml_factory_context.ProvideTargetProperty = null;
             templateSetter.Value = templateValue;
@@ -86,7 +86,7 @@ namespace CompiledAvaloniaXaml
             // Pairs with the inline content template above; the Tooltip* resources stay registered
             // so a control or derived style can switch both keys to the tooltip pair.
             var errorTemplateResource = new global::Avalonia.Markup.Xaml.MarkupExtensions.StaticResourceExtension("InlineDataValidationErrorTemplate");
-            __avalonia_xaml_factory_context.ProvideTargetProperty = XamlIlHelpers.zv();
+            __avalonia_xaml_factory_context.ProvideTargetProperty = XamlIlHelpers.SetterValuePropertyInfo();
             var errorTemplateValue = errorTemplateResource.ProvideValue(__avalonia_xaml_factory_context);
             __avalonia_xaml_factory_context.ProvideTargetProperty = null;
             errorTemplateSetter.Value = errorTemplateValue;
@@ -130,7 +130,7 @@ namespace CompiledAvaloniaXaml
             // DynamicResource yields a binding rather than a fixed value, so the background
             // follows theme changes that replace SolidBackgroundFillColorBaseBrush at runtime.
             var backgroundResource = new global::Avalonia.Markup.Xaml.MarkupExtensions.DynamicResourceExtension("SolidBackgroundFillColorBaseBrush");
-            __avalonia_xaml_factory_context.ProvideTargetProperty = XamlIlHelpers.zv();
+            __avalonia_xaml_factory_context.ProvideTargetProperty = XamlIlHelpers.SetterValuePropertyInfo();
             var backgroundBinding = backgroundResource.ProvideValue(__avalonia_xaml_factory_context);
             __avalonia_xaml_factory_context.ProvideTargetProperty = null;
             backgroundSetter.Value = backgroundBinding;
@@ -143,7 +143,7 @@ namespace CompiledAvaloniaXaml
             // Also dynamic, so a theme or app resource overriding ControlContentThemeFontSize
             // changes the root's font size without reloading this style.
             var fontSizeResource = new global::Avalonia.Markup.Xaml.MarkupExtensions.DynamicResourceExtension("ControlContentThemeFontSize");
-            __avalonia_xaml_factory_context.ProvideTargetProperty = XamlIlHelpers.zv();
+            __avalonia_xaml_factory_context.ProvideTargetProperty = XamlIlHelpers.SetterValuePropertyInfo();
             var fontSizeBinding = fontSizeResource.ProvideValue(__avalonia_xaml_factory_context);
             __avalonia_xaml_factory_context.ProvideTargetProperty = null;
             fontSizeSetter.Value = fontSizeBinding;
@@ -268,7 +268,7 @@ namespace CompiledAvaloniaXaml
             backgroundSetter.Property = global::Avalonia.Controls.Primitives.TemplatedControl.BackgroundProperty;
             // DynamicResource keeps the divider colour in step with theme switches.
             var backgroundResource = new global::Avalonia.Markup.Xaml.MarkupExtensions.DynamicResourceExtension("DividerStrokeColorDefaultBrush");
-            __avalonia_xaml_factory_context.ProvideTargetProperty = XamlIlHelpers.zv();
+            __avalonia_xaml_factory_context.ProvideTargetProperty = XamlIlHelpers.SetterValuePropertyInfo();
             var backgroundBinding = backgroundResource.ProvideValue(__avalonia_xaml_factory_context);
             __avalonia_xaml_factory_context.ProvideTargetProperty = null;
             backgroundSetter.Value = backgroundBinding;

@@ -292,7 +292,7 @@ namespace CompiledAvaloniaXaml
             // The target property is set only while ProvideValue runs and is cleared right after.
             // Leaving it set would make the next extension resolved through this context see a
             // stale target.
-            context.ProvideTargetProperty = XamlIlHelpers.zv();
+            context.ProvideTargetProperty = XamlIlHelpers.SetterValuePropertyInfo();
             Avalonia.Data.IBinding binding = extension.ProvideValue(context);
             context.ProvideTargetProperty = null;
             setter.Value = binding;

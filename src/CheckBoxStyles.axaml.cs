@@ -64,7 +64,7 @@ namespace CompiledAvaloniaXaml
 				context.PushParent(setter);
 				setter.Property = property;
 				var extension = new DynamicResourceExtension(key);
-				context.ProvideTargetProperty = XamlIlHelpers.zv();
+				context.ProvideTargetProperty = XamlIlHelpers.SetterValuePropertyInfo();
 				var value = extension.ProvideValue(context);
 				context.ProvideTargetProperty = null;
 				setter.Value = value;
@@ -81,7 +81,7 @@ namespace CompiledAvaloniaXaml
 				context.PushParent(setter);
 				setter.Property = property;
 				var extension = new StaticResourceExtension(key);
-				context.ProvideTargetProperty = XamlIlHelpers.zv();
+				context.ProvideTargetProperty = XamlIlHelpers.SetterValuePropertyInfo();
 				var value = extension.ProvideValue(context);
 				context.ProvideTargetProperty = null;
 				setter.Value = value;

@@ -167,7 +167,7 @@ namespace CompiledAvaloniaXaml
             var resource = new DynamicResourceExtension(resourceKey);
             // The target property is set only while the dynamic resource resolves, then cleared so
             // a later setter never picks up this one's target.
-            context.ProvideTargetProperty = XamlIlHelpers.zv();
+            context.ProvideTargetProperty = XamlIlHelpers.SetterValuePropertyInfo();
             setter.Value = resource.ProvideValue(context);
             context.ProvideTargetProperty = null;
             context.PopParent();

@@ -59,7 +59,7 @@ namespace CompiledAvaloniaXaml {
             resource = new global::Avalonia.Markup.Xaml.MarkupExtensions.DynamicResourceExtension("FATitle_SysCaptionBackground");
             // The target property is set only while ProvideValue runs and is cleared right after.
             // If it were left set, the next extension would see a stale target property.
-            xamlIlContext.ProvideTargetProperty = XamlIlHelpers.GetAvaloniaPropertyFromFieldReference();
+            xamlIlContext.ProvideTargetProperty = XamlIlHelpers.SetterValuePropertyInfo();
             binding = resource.ProvideValue(xamlIlContext);
             xamlIlContext.ProvideTargetProperty = null;
             setter.Value = binding;
@@ -76,7 +76,7 @@ namespace CompiledAvaloniaXaml {
             xamlIlContext.PushParent(setter);
             setter.Property = global::Avalonia.Controls.Primitives.TemplatedControl.ForegroundProperty;
             resource = new global::Avalonia.Markup.Xaml.MarkupExtensions.DynamicResourceExtension("FATitle_SysCaptionForeground");
-            xamlIlContext.ProvideTargetProperty = XamlIlHelpers.GetAvaloniaPropertyFromFieldReference();
+            xamlIlContext.ProvideTargetProperty = XamlIlHelpers.SetterValuePropertyInfo();
             binding = resource.ProvideValue(xamlIlContext);
             xamlIlContext.ProvideTargetProperty = null;
             setter.Value = binding;
@@ -90,7 +90,7 @@ namespace CompiledAvaloniaXaml {
             // resolved once at load, so it must already exist in scope when these styles are
             // built, and it does not follow later theme changes.
             var staticResource = new global::Avalonia.Markup.Xaml.MarkupExtensions.StaticResourceExtension("SymbolThemeFontFamily");
-            xamlIlContext.ProvideTargetProperty = XamlIlHelpers.GetAvaloniaPropertyFromFieldReference();
+            xamlIlContext.ProvideTargetProperty = XamlIlHelpers.SetterValuePropertyInfo();
             object fontFamily = staticResource.ProvideValue(xamlIlContext);
             xamlIlContext.ProvideTargetProperty = null;
             setter.Value = fontFamily;
@@ -116,7 +116,7 @@ namespace CompiledAvaloniaXaml {
             xamlIlContext.PushParent(setter);
             setter.Property = global::Avalonia.Controls.Border.BackgroundProperty;
             resource = new global::Avalonia.Markup.Xaml.MarkupExtensions.DynamicResourceExtension("FATitle_SysCaptionBackgroundHover");
-            xamlIlContext.ProvideTargetProperty = XamlIlHelpers.GetAvaloniaPropertyFromFieldReference();
+            xamlIlContext.ProvideTargetProperty = XamlIlHelpers.SetterValuePropertyInfo();
             binding = resource.ProvideValue(xamlIlContext);
             xamlIlContext.ProvideTargetProperty = null;
             setter.Value = binding;
@@ -133,7 +133,7 @@ namespace CompiledAvaloniaXaml {
             xamlIlContext.PushParent(setter);
             setter.Property = global::Avalonia.Controls.TextBlock.ForegroundProperty;
             resource = new global::Avalonia.Markup.Xaml.MarkupExtensions.DynamicResourceExtension("FATitle_SysCaptionForegroundHover");
-            xamlIlContext.ProvideTargetProperty = XamlIlHelpers.GetAvaloniaPropertyFromFieldReference();
+            xamlIlContext.ProvideTargetProperty = XamlIlHelpers.SetterValuePropertyInfo();
             binding = resource.ProvideValue(xamlIlContext);
             xamlIlContext.ProvideTargetProperty = null;
             setter.Value = binding;
@@ -150,7 +150,7 @@ namespace CompiledAvaloniaXaml {
             xamlIlContext.PushParent(setter);
             setter.Property = global::Avalonia.Controls.Border.BackgroundProperty;
             resource = new global::Avalonia.Markup.Xaml.MarkupExtensions.DynamicResourceExtension("FATitle_SysCaptionBackgroundPressed");
-            xamlIlContext.ProvideTargetProperty = XamlIlHelpers.GetAvaloniaPropertyFromFieldReference();
+            xamlIlContext.ProvideTargetProperty = XamlIlHelpers.SetterValuePropertyInfo();
             binding = resource.ProvideValue(xamlIlContext);
             xamlIlContext.ProvideTargetProperty = null;
             setter.Value = binding;
@@ -167,7 +167,7 @@ namespace CompiledAvaloniaXaml {
             xamlIlContext.PushParent(setter);
             setter.Property = global::Avalonia.Controls.TextBlock.ForegroundProperty;
             resource = new global::Avalonia.Markup.Xaml.MarkupExtensions.DynamicResourceExtension("FATitle_SysCaptionForegroundPressed");
-            xamlIlContext.ProvideTargetProperty = XamlIlHelpers.GetAvaloniaPropertyFromFieldReference();
+            xamlIlContext.ProvideTargetProperty = XamlIlHelpers.SetterValuePropertyInfo();
             binding = resource.ProvideValue(xamlIlContext);
             xamlIlContext.ProvideTargetProperty = null;
             setter.Value = binding;
@@ -195,7 +195,7 @@ namespace CompiledAvaloniaXaml {
             xamlIlContext.PushParent(setter);
             setter.Property = global::Avalonia.Controls.Border.BackgroundProperty;
             resource = new global::Avalonia.Markup.Xaml.MarkupExtensions.DynamicResourceExtension("FATitle_SysCaptionBackgroundInactive");
-            xamlIlContext.ProvideTargetProperty = XamlIlHelpers.GetAvaloniaPropertyFromFieldReference();
+            xamlIlContext.ProvideTargetProperty = XamlIlHelpers.SetterValuePropertyInfo();
             binding = resource.ProvideValue(xamlIlContext);
             xamlIlContext.ProvideTargetProperty = null;
             setter.Value = binding;
@@ -212,7 +212,7 @@ namespace CompiledAvaloniaXaml {
             xamlIlContext.PushParent(setter);
             setter.Property = global::Avalonia.Controls.TextBlock.ForegroundProperty;
             resource = new global::Avalonia.Markup.Xaml.MarkupExtensions.DynamicResourceExtension("FATitle_SysCaptionForegroundInactive");
-            xamlIlContext.ProvideTargetProperty = XamlIlHelpers.GetAvaloniaPropertyFromFieldReference();
+            xamlIlContext.ProvideTargetProperty = XamlIlHelpers.SetterValuePropertyInfo();
             binding = resource.ProvideValue(xamlIlContext);
             xamlIlContext.ProvideTargetProperty = null;
             setter.Value = binding;
@@ -345,7 +345,7 @@ namespace CompiledAvaloniaXaml {
             // theme colour when the requested transparency is unavailable.
             setter.Property = global::Avalonia.Controls.TopLevel.TransparencyBackgroundFallbackProperty;
             resource = new global::Avalonia.Markup.Xaml.MarkupExtensions.DynamicResourceExtension("ApplicationPageBackgroundThemeBrush");
-            xamlIlContext.ProvideTargetProperty = XamlIlHelpers.GetAvaloniaPropertyFromFieldReference();
+            xamlIlContext.ProvideTargetProperty = XamlIlHelpers.SetterValuePropertyInfo();
             binding = resource.ProvideValue(xamlIlContext);
             xamlIlContext.ProvideTargetProperty = null;
             setter.Value = binding;
@@ -355,7 +355,7 @@ namespace CompiledAvaloniaXaml {
             xamlIlContext.PushParent(setter);
             setter.Property = global::Avalonia.Controls.Primitives.TemplatedControl.ForegroundProperty;
             resource = new global::Avalonia.Markup.Xaml.MarkupExtensions.DynamicResourceExtension("TextFillColorPrimaryBrush");
-            xamlIlContext.ProvideTargetProperty = XamlIlHelpers.GetAvaloniaPropertyFromFieldReference();
+            xamlIlContext.ProvideTargetProperty = XamlIlHelpers.SetterValuePropertyInfo();
             binding = resource.ProvideValue(xamlIlContext);
             xamlIlContext.ProvideTargetProperty = null;
             setter.Value = binding;
@@ -365,7 +365,7 @@ namespace CompiledAvaloniaXaml {
             xamlIlContext.PushParent(setter);
             setter.Property = global::Avalonia.Controls.Primitives.TemplatedControl.FontSizeProperty;
             resource = new global::Avalonia.Markup.Xaml.MarkupExtensions.DynamicResourceExtension("ControlContentThemeFontSize");
-            xamlIlContext.ProvideTargetProperty = XamlIlHelpers.GetAvaloniaPropertyFromFieldReference();
+            xamlIlContext.ProvideTargetProperty = XamlIlHelpers.SetterValuePropertyInfo();
             binding = resource.ProvideValue(xamlIlContext);
             xamlIlContext.ProvideTargetProperty = null;
             setter.Value = binding;
@@ -375,7 +375,7 @@ namespace CompiledAvaloniaXaml {
             xamlIlContext.PushParent(setter);
             setter.Property = global::Avalonia.Controls.Primitives.TemplatedControl.FontFamilyProperty;
             resource = new global::Avalonia.Markup.Xaml.MarkupExtensions.DynamicResourceExtension("ContentControlThemeFontFamily");
-            xamlIlContext.ProvideTargetProperty = XamlIlHelpers.GetAvaloniaPropertyFromFieldReference();
+            xamlIlContext.ProvideTargetProperty = XamlIlHelpers.SetterValuePropertyInfo();
             binding = resource.ProvideValue(xamlIlContext);
             xamlIlContext.ProvideTargetProperty = null;
             setter.Value = binding;
@@ -394,7 +394,7 @@ namespace CompiledAvaloniaXaml {
             xamlIlContext.PushParent(setter);
             setter.Property = global::Avalonia.Controls.Panel.BackgroundProperty;
             resource = new global::Avalonia.Markup.Xaml.MarkupExtensions.DynamicResourceExtension("FATitle_TitleBarBackground");
-            xamlIlContext.ProvideTargetProperty = XamlIlHelpers.GetAvaloniaPropertyFromFieldReference();
+            xamlIlContext.ProvideTargetProperty = XamlIlHelpers.SetterValuePropertyInfo();
             binding = resource.ProvideValue(xamlIlContext);
             xamlIlContext.ProvideTargetProperty = null;
             setter.Value = binding;
@@ -411,7 +411,7 @@ namespace CompiledAvaloniaXaml {
             xamlIlContext.PushParent(setter);
             setter.Property = global::Avalonia.Controls.TextBlock.ForegroundProperty;
             resource = new global::Avalonia.Markup.Xaml.MarkupExtensions.DynamicResourceExtension("FATitle_TitleBarForeground");
-            xamlIlContext.ProvideTargetProperty = XamlIlHelpers.GetAvaloniaPropertyFromFieldReference();
+            xamlIlContext.ProvideTargetProperty = XamlIlHelpers.SetterValuePropertyInfo();
             binding = resource.ProvideValue(xamlIlContext);
             xamlIlContext.ProvideTargetProperty = null;
             setter.Value = binding;
@@ -431,7 +431,7 @@ namespace CompiledAvaloniaXaml {
             xamlIlContext.PushParent(setter);
             setter.Property = global::Avalonia.Controls.Panel.BackgroundProperty;
             resource = new global::Avalonia.Markup.Xaml.MarkupExtensions.DynamicResourceExtension("FATitle_TitleBarBackgroundInactive");
-            xamlIlContext.ProvideTargetProperty = XamlIlHelpers.GetAvaloniaPropertyFromFieldReference();
+            xamlIlContext.ProvideTargetProperty = XamlIlHelpers.SetterValuePropertyInfo();
             binding = resource.ProvideValue(xamlIlContext);
             xamlIlContext.ProvideTargetProperty = null;
             setter.Value = binding;
@@ -448,7 +448,7 @@ namespace CompiledAvaloniaXaml {
             xamlIlContext.PushParent(setter);
             setter.Property = global::Avalonia.Controls.TextBlock.ForegroundProperty;
             resource = new global::Avalonia.Markup.Xaml.MarkupExtensions.DynamicResourceExtension("FATitle_TitleBarForegroundInactive");
-            xamlIlContext.ProvideTargetProperty = XamlIlHelpers.GetAvaloniaPropertyFromFieldReference();
+            xamlIlContext.ProvideTargetProperty = XamlIlHelpers.SetterValuePropertyInfo();
             binding = resource.ProvideValue(xamlIlContext);
             xamlIlContext.ProvideTargetProperty = null;
             setter.Value = binding;
@@ -496,7 +496,7 @@ namespace CompiledAvaloniaXaml {
             xamlIlContext.PushParent(setter);
             setter.Property = global::Avalonia.Controls.Primitives.TemplatedControl.BackgroundProperty;
             resource = new global::Avalonia.Markup.Xaml.MarkupExtensions.DynamicResourceExtension("ApplicationPageBackgroundThemeBrush");
-            xamlIlContext.ProvideTargetProperty = XamlIlHelpers.GetAvaloniaPropertyFromFieldReference();
+            xamlIlContext.ProvideTargetProperty = XamlIlHelpers.SetterValuePropertyInfo();
             binding = resource.ProvideValue(xamlIlContext);
             xamlIlContext.ProvideTargetProperty = null;
             setter.Value = binding;
@@ -515,7 +515,7 @@ namespace CompiledAvaloniaXaml {
             xamlIlContext.PushParent(setter);
             setter.Property = global::Avalonia.Controls.Border.BorderBrushProperty;
             resource = new global::Avalonia.Markup.Xaml.MarkupExtensions.DynamicResourceExtension("SystemAccentColor");
-            xamlIlContext.ProvideTargetProperty = XamlIlHelpers.GetAvaloniaPropertyFromFieldReference();
+            xamlIlContext.ProvideTargetProperty = XamlIlHelpers.SetterValuePropertyInfo();
             binding = resource.ProvideValue(xamlIlContext);
             xamlIlContext.ProvideTargetProperty = null;
             setter.Value = binding;
@@ -535,7 +535,7 @@ namespace CompiledAvaloniaXaml {
             xamlIlContext.PushParent(setter);
             setter.Property = global::Avalonia.Controls.Border.BorderBrushProperty;
             resource = new global::Avalonia.Markup.Xaml.MarkupExtensions.DynamicResourceExtension("CardStrokeColorDefaultSolid");
-            xamlIlContext.ProvideTargetProperty = XamlIlHelpers.GetAvaloniaPropertyFromFieldReference();
+            xamlIlContext.ProvideTargetProperty = XamlIlHelpers.SetterValuePropertyInfo();
             binding = resource.ProvideValue(xamlIlContext);
             xamlIlContext.ProvideTargetProperty = null;
             setter.Value = binding;

@@ -74,7 +74,7 @@ namespace CompiledAvaloniaXaml
                 context.PushParent(setter);
                 setter.Property = property;
                 var resource = new DynamicResourceExtension(resourceKey);
-                context.ProvideTargetProperty = XamlIlHelpers.zv();
+                context.ProvideTargetProperty = XamlIlHelpers.SetterValuePropertyInfo();
                 IBinding value = resource.ProvideValue(context);
                 context.ProvideTargetProperty = null;
                 setter.Value = value;
@@ -94,7 +94,7 @@ namespace CompiledAvaloniaXaml
             context.PushParent(paddingSetter);
             paddingSetter.Property = TemplatedControl.PaddingProperty;
             var paddingResource = new StaticResourceExtension("ButtonPadding");
-            context.ProvideTargetProperty = XamlIlHelpers.zv();
+            context.ProvideTargetProperty = XamlIlHelpers.SetterValuePropertyInfo();
             object padding = paddingResource.ProvideValue(context);
             context.ProvideTargetProperty = null;
             paddingSetter.Value = padding;

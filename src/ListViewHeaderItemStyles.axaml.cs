@@ -60,7 +60,7 @@ namespace CompiledAvaloniaXaml {
                     var sfont_size_0_a = new global::Avalonia.Markup.Xaml.MarkupExtensions.DynamicResourceExtension((global::System.Object)"ContentControlThemeFontFamily") {};
                     // The target property is set only for the duration of ProvideValue and cleared
                     // right after, so the next markup extension never sees a stale target.
-                    context.ProvideTargetProperty = XamlIlHelpers.zv();
+                    context.ProvideTargetProperty = XamlIlHelpers.SetterValuePropertyInfo();
                     var sfont_size_0 = sfont_size_0_a.ProvideValue(context);
                     context.ProvideTargetProperty = (object)null;
                     obj7.Value = sfont_size_0;
@@ -79,7 +79,7 @@ namespace CompiledAvaloniaXaml {
                     // Resolves to the 20 added above unless a nearer resource dictionary defines
                     // the same key, in which case that value wins.
                     var sfont_size_1_a = new global::Avalonia.Markup.Xaml.MarkupExtensions.DynamicResourceExtension((global::System.Object)"ListViewHeaderItemThemeFontSize") {};
-                    context.ProvideTargetProperty = XamlIlHelpers.zv();
+                    context.ProvideTargetProperty = XamlIlHelpers.SetterValuePropertyInfo();
                     var sfont_size_1 = sfont_size_1_a.ProvideValue(context);
                     context.ProvideTargetProperty = (object)null;
                     obj9.Value = sfont_size_1;
@@ -96,7 +96,7 @@ namespace CompiledAvaloniaXaml {
                     obj11.Property = (global::Avalonia.Controls.Primitives.TemplatedControl.BackgroundProperty
                     );
                     var sfont_size_2_a = new global::Avalonia.Markup.Xaml.MarkupExtensions.DynamicResourceExtension((global::System.Object)"ListViewHeaderItemBackground") {};
-                    context.ProvideTargetProperty = XamlIlHelpers.zv();
+                    context.ProvideTargetProperty = XamlIlHelpers.SetterValuePropertyInfo();
                     var sfont_size_2 = sfont_size_2_a.ProvideValue(context);
                     context.ProvideTargetProperty = (object)null;
                     obj11.Value = sfont_size_2;
@@ -143,7 +143,7 @@ namespace CompiledAvaloniaXaml {
                     // override the 44-unit height without replacing this style.
                     obj13.Property = (global::Avalonia.Layout.Layoutable.MinHeightProperty);
                     var sfont_size_3_a = new global::Avalonia.Markup.Xaml.MarkupExtensions.DynamicResourceExtension((global::System.Object)"ListViewHeaderItemMinHeight") {};
-                    context.ProvideTargetProperty = XamlIlHelpers.zv();
+                    context.ProvideTargetProperty = XamlIlHelpers.SetterValuePropertyInfo();
                     var sfont_size_3 = sfont_size_3_a.ProvideValue(context);
                     context.ProvideTargetProperty = (object)null;
                     obj13.Value = sfont_size_3;

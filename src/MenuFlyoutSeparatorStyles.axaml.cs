@@ -41,7 +41,7 @@ namespace CompiledAvaloniaXaml
                             // The target property is set only while the markup extension resolves
                             // and cleared afterwards, so a later value is not resolved against
                             // this setter.
-                            __context.ProvideTargetProperty = XamlIlHelpers.SetterValueProperty();
+                            __context.ProvideTargetProperty = XamlIlHelpers.SetterValuePropertyInfo();
                             // Dynamic lookup, so the line colour follows theme changes while the
                             // app runs; a static lookup would keep the colour in place when the
                             // style was built.
@@ -58,7 +58,7 @@ namespace CompiledAvaloniaXaml
                         __context.PushParent(__self4);
                         {
                             __self4.Property = global::Avalonia.Controls.Primitives.TemplatedControl.PaddingProperty;
-                            __context.ProvideTargetProperty = XamlIlHelpers.SetterValueProperty();
+                            __context.ProvideTargetProperty = XamlIlHelpers.SetterValuePropertyInfo();
                             // Static lookup resolves once, here, so the padding resource must be
                             // reachable from this context when the style loads, and later changes
                             // to it are not picked up.

@@ -5,7 +5,7 @@ namespace CompiledAvaloniaXaml
 
     /// <summary>
     /// The target property a populate hands its context while a markup extension provides the
-    /// value of a setter: each of the four names stands for <see cref="Setter.Value"/>.
+    /// value of a setter: <see cref="Setter.Value"/>.
     /// </summary>
     internal static class XamlIlHelpers
     {
@@ -15,12 +15,6 @@ namespace CompiledAvaloniaXaml
             (target, value) => ((Setter)target).Value = value,
             typeof(object));
 
-        public static IPropertyInfo zv() => s_setterValue;
-
-        public static IPropertyInfo SetterValueProperty() => zv();
-
-        public static IPropertyInfo SetterValuePropertyInfo() => zv();
-
-        public static IPropertyInfo GetAvaloniaPropertyFromFieldReference() => zv();
+        public static IPropertyInfo SetterValuePropertyInfo() => s_setterValue;
     }
 }
