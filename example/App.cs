@@ -19,23 +19,23 @@ namespace Example
             var services = XamlIlRuntimeHelpers.CreateRootServiceProviderV2();
             var builders = new Func<IServiceProvider, IStyle>[]
             {
-                StylesBuilder.BuildStyle, StylesBuilder.BuildStyles,
+                StylesBuilder.BuildContentControlStyle, StylesBuilder.BuildCheckBoxStyles,
                 StylesBuilder.LoadDataValidationErrorsStyles, StylesBuilder.BuildDataValidationErrorsStyles,
                 StylesBuilder.BuildEmbeddableControlRootStyle, StylesBuilder.BuildEmbeddableControlRootStyles,
                 StylesBuilder.BuildFocusAdornerStyles, StylesBuilder.BuildGridSplitterStyles, StylesBuilder.BuildItemsControlStyle,
                 StylesBuilder.BuildLabelStyle, StylesBuilder.BuildLabelStyles,
-                StylesBuilder.CreateStyles, StylesBuilder.CreatePrimaryStyles, StylesBuilder.CreateFrameStyles,
-                StylesBuilder.CreateGridViewStyles, StylesBuilder.CreateHyperlinkButtonStyles,
+                StylesBuilder.CreateAutoCompleteBoxStyles, StylesBuilder.CreateFlyoutPresenterStyles,
+                StylesBuilder.CreateFrameStyles, StylesBuilder.CreateGridViewStyles, StylesBuilder.CreateHyperlinkButtonStyles,
                 StylesBuilder.CreateNormalStyles, StylesBuilder.CreateHoverStyles, StylesBuilder.CreatePressedStyles,
-                StylesBuilder.CreateDisabledStyles, StylesBuilder.BuildStyles5,
+                StylesBuilder.CreateDisabledStyles, StylesBuilder.BuildNavigationViewBackButtonStyles,
                 // The menu item styles hold keys that the next two look up statically.
-                StylesBuilder.BuildBasicStyles, StylesBuilder.CreateBasicStyles, StylesBuilder.LoadStyles,
-                Populated(StylesBuilder.Populate3),
+                StylesBuilder.BuildMenuItemStyles, StylesBuilder.CreateMenuItemStyles,
+                StylesBuilder.LoadMenuFlyoutSeparatorStyles, Populated(StylesBuilder.PopulateRadioMenuFlyoutItemStyles),
                 StylesBuilder.BuildMenuStyles, StylesBuilder.BuildNativeMenuBarStyle, StylesBuilder.BuildNumericUpDownStyles,
                 StylesBuilder.BuildOverlayPopupHostStyle, StylesBuilder.BuildPopupRootStyles,
                 StylesBuilder.CreateUserControlStyle, StylesBuilder.CreateWindowNotificationManagerStyles,
                 StylesBuilder.CreateWindowStyles, StylesBuilder.CreateColorPickerButtonStyles,
-                StylesBuilder.CreateStylesFromPopulate, StylesBuilder.CreateStyles6,
+                StylesBuilder.BuildCommandBarElementContainerStyles, StylesBuilder.CreateCommandBarElementContainerStyles,
                 StylesBuilder.CreateCommandBarOverflowPresenterStyles, StylesBuilder.BuildCommandBarOverflowPresenterStyles,
                 StylesBuilder.BuildCommandBarSeparatorStyles,
                 StylesBuilder.CreateHeaderItemStyles, StylesBuilder.CreateHeaderItemResources,
@@ -43,7 +43,7 @@ namespace Example
                 StylesBuilder.CreateCaptionButtonsStyles, StylesBuilder.CreateCaptionButtonsStylesFromScope,
                 StylesBuilder.CreateCarouselStyle, StylesBuilder.BuildTabStripItemStyles, StylesBuilder.BuildTabStripStyles,
                 // The style files that no builder fills.
-                Populated(StylesBuilder.PopulateStyles2), Populated(StylesBuilder.PopulateSplitButtonStyles),
+                Populated(StylesBuilder.PopulateDropDownButtonStyles), Populated(StylesBuilder.PopulateSplitButtonStyles),
                 Populated(StylesBuilder.PopulateCoreWindowStyles), Populated(StylesBuilder.PopulateCalendarStyles),
             };
             foreach (var build in builders)

@@ -14,7 +14,7 @@ namespace CompiledAvaloniaXaml {
 
         private const string SourceUri = "avares://FluentAvalonia/Styling/BasicControls/AutoCompleteBoxStyles.axaml";
 
-        public static void PopulateStyles(IServiceProvider serviceProvider, Styles styles) {
+        public static void PopulateAutoCompleteBoxStyles(IServiceProvider serviceProvider, Styles styles) {
             // The context tracks the parent chain and root object during construction, so every
             // PushParent below needs a matching PopParent before the method returns.
             global::XamlIlContext.Context<Styles> context = new global::XamlIlContext.Context<Styles>(serviceProvider, new object[] {
@@ -74,9 +74,9 @@ namespace CompiledAvaloniaXaml {
         /// <summary>
         /// Returns a new Styles object, so callers never share dictionaries between calls.
         /// </summary>
-        public static Styles CreateStyles(IServiceProvider serviceProvider) {
+        public static Styles CreateAutoCompleteBoxStyles(IServiceProvider serviceProvider) {
             Styles styles = new Styles();
-            PopulateStyles(serviceProvider, styles);
+            PopulateAutoCompleteBoxStyles(serviceProvider, styles);
             return styles;
         }
     }

@@ -15,7 +15,7 @@ namespace CompiledAvaloniaXaml
 {
 	internal partial class StylesBuilder
 	{
-		public static void Populate(IServiceProvider serviceProvider, Styles styles)
+		public static void PopulateCheckBoxStyles(IServiceProvider serviceProvider, Styles styles)
 		{
 			var context = new XamlIlContext.Context<Styles>(serviceProvider, new object[] { CheckBoxStylesNamespaceInfo.Singleton }, "avares://FluentAvalonia/Styling/BasicControls/CheckBoxStyles.axaml");
 			context.RootObject = styles;

@@ -3,13 +3,13 @@ namespace CompiledAvaloniaXaml
 {
     internal partial class StylesBuilder
     {
-        public static global::Avalonia.Styling.Styles CreateStyles6(global::System.IServiceProvider sp)
+        public static global::Avalonia.Styling.Styles CreateCommandBarElementContainerStyles(global::System.IServiceProvider sp)
         {
             var rv = new global::Avalonia.Styling.Styles();
-            PopulateStyles6(sp, rv);
+            PopulateCommandBarElementContainerStyles(sp, rv);
             return rv;
         }
-        public static void PopulateStyles6(global::System.IServiceProvider sp, global::Avalonia.Styling.Styles obj)
+        public static void PopulateCommandBarElementContainerStyles(global::System.IServiceProvider sp, global::Avalonia.Styling.Styles obj)
         {
             // OfType matches only this exact type, so subclasses of CommandBarElementContainer do
             // not get this style unless they are styled separately.
@@ -28,12 +28,12 @@ namespace CompiledAvaloniaXaml
                     })));
             obj.Add(style);
         }
-        public static global::Avalonia.Styling.Styles CreateStylesFromPopulate(global::System.IServiceProvider sp)
+        public static global::Avalonia.Styling.Styles BuildCommandBarElementContainerStyles(global::System.IServiceProvider sp)
         {
             var rv = new global::Avalonia.Styling.Styles();
             // Each call builds a fresh collection with a new style, so returned instances share no
             // state.
-            PopulateStyles6(sp, rv);
+            PopulateCommandBarElementContainerStyles(sp, rv);
             return rv;
         }
     }

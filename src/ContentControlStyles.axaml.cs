@@ -11,12 +11,12 @@ namespace CompiledAvaloniaXaml {
     internal partial class StylesBuilder {
         
         /// <summary>
-        /// Returns a new Styles collection each call; the filling is done by Populate, whose body
+        /// Returns a new Styles collection each call; the filling is done by PopulateCheckBoxStyles, whose body
         /// lives in another part of this partial class.
         /// </summary>
-        public static Avalonia.Styling.Styles BuildStyles(System.IServiceProvider isp) {
+        public static Avalonia.Styling.Styles BuildCheckBoxStyles(System.IServiceProvider isp) {
             Avalonia.Styling.Styles @z = new Avalonia.Styling.Styles();
-            Populate(isp, @z);
+            PopulateCheckBoxStyles(isp, @z);
             return @z;
         }
         
@@ -25,7 +25,7 @@ namespace CompiledAvaloniaXaml {
         /// adds one Template setter, whose visual tree is built later, per templated control, by
         /// ContentTemplateClosure.Build.
         /// </summary>
-        public static void PopulateStyle(System.IServiceProvider isp, Avalonia.Styling.Style root) {
+        public static void PopulateContentControlStyle(System.IServiceProvider isp, Avalonia.Styling.Style root) {
             XamlIlContext.Context<Avalonia.Styling.Style> @context = new XamlIlContext.Context<Avalonia.Styling.Style>(isp, new object[] {
                         ContentControlStylesNamespaceInfo.Singleton}, "avares://FluentAvalonia/Styling/BasicControls/ContentControlStyles.axaml");
             @context.RootObject = root;
@@ -52,11 +52,11 @@ namespace CompiledAvaloniaXaml {
         }
         
         /// <summary>
-        /// Same as PopulateStyle but on a fresh Style, so each call returns a separate instance.
+        /// Same as PopulateContentControlStyle but on a fresh Style, so each call returns a separate instance.
         /// </summary>
-        public static Avalonia.Styling.Style BuildStyle(System.IServiceProvider isp) {
+        public static Avalonia.Styling.Style BuildContentControlStyle(System.IServiceProvider isp) {
             Avalonia.Styling.Style @z = new Avalonia.Styling.Style();
-            PopulateStyle(isp, @z);
+            PopulateContentControlStyle(isp, @z);
             return @z;
         }
     }

@@ -23,7 +23,7 @@ namespace CompiledAvaloniaXaml
         /// for the pointerover, pressed and disabled states, each added to root in the order
         /// written.
         /// </summary>
-        public static void PopulateStyles2(IServiceProvider serviceProvider, Styles root)
+        public static void PopulateDropDownButtonStyles(IServiceProvider serviceProvider, Styles root)
         {
             var context = new XamlIlContext.Context<Styles>(
                 serviceProvider, new object[] { DropDownButtonStylesNamespaceInfo.Singleton },

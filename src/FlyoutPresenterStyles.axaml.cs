@@ -20,7 +20,7 @@ namespace CompiledAvaloniaXaml
         /// Registers the shared flyout resources, then appends five styles to the root. The order
         /// of the Add calls matters only between the pointer-over and pressed styles.
         /// </summary>
-        public static void PopulateStyles3(IServiceProvider prov, Styles xAvaRoot)
+        public static void PopulateFlyoutPresenterStyles(IServiceProvider prov, Styles xAvaRoot)
         {
             var context = new XamlIlContext.Context<Styles>(prov, null, null);
             context.RootObject = xAvaRoot;

@@ -2,10 +2,10 @@ namespace CompiledAvaloniaXaml
 {
     internal partial class StylesBuilder
     {
-        public static global::Avalonia.Styling.Styles CreatePrimaryStyles(global::System.IServiceProvider sp)
+        public static global::Avalonia.Styling.Styles CreateFlyoutPresenterStyles(global::System.IServiceProvider sp)
         {
             var item = new global::Avalonia.Styling.Styles();
-            PopulateStyles3(sp, item);
+            PopulateFlyoutPresenterStyles(sp, item);
             return item;
         }
 

@@ -5,16 +5,16 @@ namespace CompiledAvaloniaXaml
     internal partial class StylesBuilder
     {
         /// <summary>
-        /// Calls PopulateStyles5, not PopulateStyles4, so the collection it returns is not the
-        /// separator style built below.
+        /// Calls PopulateNavigationViewBackButtonStyles, not PopulateMenuFlyoutSeparatorStyles, so
+        /// the collection it returns is not the separator style built below.
         /// </summary>
-        public static global::Avalonia.Styling.Styles BuildStyles5(global::System.IServiceProvider serviceProvider)
+        public static global::Avalonia.Styling.Styles BuildNavigationViewBackButtonStyles(global::System.IServiceProvider serviceProvider)
         { var __styles = new global::Avalonia.Styling.Styles();
-            PopulateStyles5(serviceProvider, __styles);
+            PopulateNavigationViewBackButtonStyles(serviceProvider, __styles);
             return __styles;
         }
         // Styling/Controls/MenuFlyoutSeparatorStyles.axaml
-        public static void PopulateStyles4(global::System.IServiceProvider serviceProvider, global::Avalonia.Styling.Styles __root)
+        public static void PopulateMenuFlyoutSeparatorStyles(global::System.IServiceProvider serviceProvider, global::Avalonia.Styling.Styles __root)
         { XamlIlContext.Context<global::Avalonia.Styling.Styles> __context = new XamlIlContext.Context<global::Avalonia.Styling.Styles>(serviceProvider, new object[]{ MenuFlyoutSeparatorStylesNamespaceInfo.Singleton }, "avares://FluentAvalonia/Styling/Controls/MenuFlyoutSeparatorStyles.axaml");
             __context.RootObject = __root;
             __context.IntermediateRoot = __root;
@@ -108,9 +108,9 @@ namespace CompiledAvaloniaXaml
         /// Entry point that returns a new collection holding only the separator style; each call
         /// builds a fresh set of setters and template.
         /// </summary>
-        public static global::Avalonia.Styling.Styles LoadStyles(global::System.IServiceProvider serviceProvider)
+        public static global::Avalonia.Styling.Styles LoadMenuFlyoutSeparatorStyles(global::System.IServiceProvider serviceProvider)
         { var __styles = new global::Avalonia.Styling.Styles();
-            PopulateStyles4(serviceProvider, __styles);
+            PopulateMenuFlyoutSeparatorStyles(serviceProvider, __styles);
             return __styles;
         }
     }

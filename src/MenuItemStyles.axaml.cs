@@ -12,7 +12,7 @@ namespace CompiledAvaloniaXaml
         /// styles that set the same property with equal selector strength, the one added later
         /// wins, so the state styles must stay after the base styles they override.
         /// </summary>
-        public static void Populate2(global::System.IServiceProvider serviceProvider, global::Avalonia.Styling.Styles styles)
+        public static void PopulateMenuItemStyles(global::System.IServiceProvider serviceProvider, global::Avalonia.Styling.Styles styles)
         {
             // The context resolves dynamic resources and builds deferred templates against this
             // styles root. The URI tags everything created here with its source document.

@@ -3,9 +3,9 @@ namespace CompiledAvaloniaXaml {
         /// <summary>
         /// Creates a fresh Styles root and fills it. Each call returns a new, unshared object.
         /// </summary>
-        public static global::Avalonia.Styling.Styles BuildBasicStyles(global::System.IServiceProvider __avalonia_xaml_service_provider) {
+        public static global::Avalonia.Styling.Styles BuildMenuItemStyles(global::System.IServiceProvider __avalonia_xaml_service_provider) {
             global::Avalonia.Styling.Styles __root = new global::Avalonia.Styling.Styles();
-            Populate2(__avalonia_xaml_service_provider, __root);
+            PopulateMenuItemStyles(__avalonia_xaml_service_provider, __root);
             return __root;
         }
 

@@ -1,6 +1,6 @@
 namespace CompiledAvaloniaXaml {
     internal partial class StylesBuilder {
-        public static void PopulateStyles5(global::System.IServiceProvider serviceProvider, global::Avalonia.Styling.Styles styles) {
+        public static void PopulateNavigationViewBackButtonStyles(global::System.IServiceProvider serviceProvider, global::Avalonia.Styling.Styles styles) {
             // The context carries the service provider, the namespace info and the source URI used
             // for resolving resources and templates. Every PushParent below must have a matching
             // PopParent so the parent stack is back at its starting depth by the end.
@@ -249,38 +249,38 @@ namespace CompiledAvaloniaXaml {
         }
         /// <summary>
         /// Returns a new Styles holding the resources and all back-button styles defined in
-        /// PopulateStyles5.
+        /// PopulateNavigationViewBackButtonStyles.
         /// </summary>
         public static global::Avalonia.Styling.Styles CreateNormalStyles(global::System.IServiceProvider serviceProvider) {
             global::Avalonia.Styling.Styles styles = new global::Avalonia.Styling.Styles();
-            CompiledAvaloniaXaml.StylesBuilder.PopulateStyles5(serviceProvider, styles);
+            CompiledAvaloniaXaml.StylesBuilder.PopulateNavigationViewBackButtonStyles(serviceProvider, styles);
             return styles;
         }
         /// <summary>
-        /// Creates an empty Styles and fills it through PopulateStyles5, whose back-button styles
+        /// Creates an empty Styles and fills it through PopulateNavigationViewBackButtonStyles, whose back-button styles
         /// hold the hover state.
         /// </summary>
         public static global::Avalonia.Styling.Styles CreateHoverStyles(global::System.IServiceProvider serviceProvider) {
             global::Avalonia.Styling.Styles styles = new global::Avalonia.Styling.Styles();
-            CompiledAvaloniaXaml.StylesBuilder.PopulateStyles5(serviceProvider, styles);
+            CompiledAvaloniaXaml.StylesBuilder.PopulateNavigationViewBackButtonStyles(serviceProvider, styles);
             return styles;
         }
         /// <summary>
-        /// Creates an empty Styles and fills it through PopulateStyles5, whose back-button styles
+        /// Creates an empty Styles and fills it through PopulateNavigationViewBackButtonStyles, whose back-button styles
         /// hold the pressed state.
         /// </summary>
         public static global::Avalonia.Styling.Styles CreatePressedStyles(global::System.IServiceProvider serviceProvider) {
             global::Avalonia.Styling.Styles styles = new global::Avalonia.Styling.Styles();
-            CompiledAvaloniaXaml.StylesBuilder.PopulateStyles5(serviceProvider, styles);
+            CompiledAvaloniaXaml.StylesBuilder.PopulateNavigationViewBackButtonStyles(serviceProvider, styles);
             return styles;
         }
         /// <summary>
-        /// Creates an empty Styles and fills it through PopulateStyles5, whose back-button styles
+        /// Creates an empty Styles and fills it through PopulateNavigationViewBackButtonStyles, whose back-button styles
         /// hold the disabled state.
         /// </summary>
         public static global::Avalonia.Styling.Styles CreateDisabledStyles(global::System.IServiceProvider serviceProvider) {
             global::Avalonia.Styling.Styles styles = new global::Avalonia.Styling.Styles();
-            CompiledAvaloniaXaml.StylesBuilder.PopulateStyles5(serviceProvider, styles);
+            CompiledAvaloniaXaml.StylesBuilder.PopulateNavigationViewBackButtonStyles(serviceProvider, styles);
             return styles;
         }
     }

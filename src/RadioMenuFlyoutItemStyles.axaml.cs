@@ -25,7 +25,7 @@ namespace CompiledAvaloniaXaml {
         /// these blocks changes which state wins when an item is, for example, both hovered and
         /// pressed.
         /// </summary>
-        public static void Populate3(IServiceProvider serviceProvider, Styles rootStyles) {
+        public static void PopulateRadioMenuFlyoutItemStyles(IServiceProvider serviceProvider, Styles rootStyles) {
             // The context carries the resource URI and the parent stack that markup extensions
             // read while they resolve. Every PushParent below must be matched by a PopParent
             // before the next sibling starts, or later resources resolve against the wrong parent.

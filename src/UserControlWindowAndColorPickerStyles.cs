@@ -3,12 +3,12 @@ namespace CompiledAvaloniaXaml
 {
     internal partial class StylesBuilder
     {
-        public static global::Avalonia.Styling.Styles CreateBasicStyles(global::System.IServiceProvider data)
+        public static global::Avalonia.Styling.Styles CreateMenuItemStyles(global::System.IServiceProvider data)
         {
             global::Avalonia.Styling.Styles __root = new global::Avalonia.Styling.Styles();
-            // The root is created here and filled by Populate2 (the MenuItem styles), so the same
-            // routine can fill a Styles instance the caller already owns.
-            Populate2(data, __root);
+            // The root is created here and filled by PopulateMenuItemStyles, so the same routine
+            // can fill a Styles instance the caller already owns.
+            PopulateMenuItemStyles(data, __root);
             return __root;
         }
 

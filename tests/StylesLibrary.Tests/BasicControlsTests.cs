@@ -22,7 +22,7 @@ namespace StylesLibrary.Tests
         [AvaloniaFact]
         public void ContentControlStyleShowsContentThroughItsPresenter()
         {
-            using var _ = Host.AddStyles(StylesBuilder.BuildStyle(Host.Services));
+            using var _ = Host.AddStyles(StylesBuilder.BuildContentControlStyle(Host.Services));
             var control = new ContentControl { Content = "Hello", Padding = new Thickness(5) };
             Host.Show(control);
 
@@ -36,7 +36,7 @@ namespace StylesLibrary.Tests
         [AvaloniaFact]
         public void CheckBoxShowsCheckedAndIndeterminateGlyphs()
         {
-            using var _ = Host.AddStyles(StylesBuilder.BuildStyles(Host.Services));
+            using var _ = Host.AddStyles(StylesBuilder.BuildCheckBoxStyles(Host.Services));
             var box = new CheckBox { Content = "Option" };
             Host.Show(box);
             var glyph = box.Part<FontIcon>("CheckGlyph");

@@ -32,7 +32,7 @@ namespace StylesLibrary.Tests
         [AvaloniaFact]
         public void AutoCompleteBoxOpensTheMatchingItemsWhenAPrefixIsTyped()
         {
-            var styles = StylesBuilder.CreateStyles(Host.Services);
+            var styles = StylesBuilder.CreateAutoCompleteBoxStyles(Host.Services);
             // The drop-down's height limit follows the key these styles add.
             styles.Resources["AutoSuggestListMaxHeight"] = 200d;
             using var _ = Host.AddStyles(styles);
@@ -56,7 +56,7 @@ namespace StylesLibrary.Tests
         public void DropDownButtonRecoloursRootWhenPressedAndOpensItsFlyoutOnClick()
         {
             var styles = new Styles();
-            StylesBuilder.PopulateStyles2(Host.Services, styles);
+            StylesBuilder.PopulateDropDownButtonStyles(Host.Services, styles);
             using var _ = Host.AddStyles(styles);
             var button = new DropDownButton { Content = "Open", Flyout = new Flyout { Content = "Menu" } };
             var window = Host.Show(button);
@@ -74,7 +74,7 @@ namespace StylesLibrary.Tests
         [AvaloniaFact]
         public void FlyoutPresentersAreTemplatedAndPickerButtonRecoloursItsPresenter()
         {
-            var styles = StylesBuilder.CreatePrimaryStyles(Host.Services);
+            var styles = StylesBuilder.CreateFlyoutPresenterStyles(Host.Services);
             using var _ = Host.AddStyles(styles);
             var content = new TextBlock { Text = "Hello" };
             var item = new MenuItem { Header = "One" };
@@ -179,7 +179,7 @@ namespace StylesLibrary.Tests
         public void BackButtonShowsItsGlyphRecoloursRootAndTakesClicksBesideIt()
         {
             foreach (var styles in new[] { StylesBuilder.CreateNormalStyles(Host.Services), StylesBuilder.CreateHoverStyles(Host.Services),
-                StylesBuilder.CreatePressedStyles(Host.Services), StylesBuilder.CreateDisabledStyles(Host.Services), StylesBuilder.BuildStyles5(Host.Services) })
+                StylesBuilder.CreatePressedStyles(Host.Services), StylesBuilder.CreateDisabledStyles(Host.Services), StylesBuilder.BuildNavigationViewBackButtonStyles(Host.Services) })
             {
                 using var _ = Host.AddStyles(styles);
                 var button = new LibButton { Classes = { "NavigationBackButtonNormalStyle" } };

@@ -90,7 +90,7 @@ namespace StylesLibrary.Tests
         [AvaloniaFact]
         public void CommandBarElementContainerShowsItsContent()
         {
-            foreach (var styles in new[] { StylesBuilder.CreateStylesFromPopulate(Host.Services), StylesBuilder.CreateStyles6(Host.Services) })
+            foreach (var styles in new[] { StylesBuilder.BuildCommandBarElementContainerStyles(Host.Services), StylesBuilder.CreateCommandBarElementContainerStyles(Host.Services) })
             {
                 using var _ = Host.AddStyles(styles);
                 // A data context with a Content of its own must not take the container's place.

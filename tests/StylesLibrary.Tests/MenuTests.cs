@@ -31,7 +31,7 @@ namespace StylesLibrary.Tests
         [AvaloniaFact]
         public void MenuItemStylesOpenSubmenusAndStyleTheirItems()
         {
-            foreach (var styles in new[] { StylesBuilder.BuildBasicStyles(Host.Services), StylesBuilder.CreateBasicStyles(Host.Services) })
+            foreach (var styles in new[] { StylesBuilder.BuildMenuItemStyles(Host.Services), StylesBuilder.CreateMenuItemStyles(Host.Services) })
             {
                 using var _ = Host.AddStyles(styles);
                 var open = new MenuItem { Header = "Open" };
@@ -79,8 +79,8 @@ namespace StylesLibrary.Tests
         [AvaloniaFact]
         public void MenuFlyoutSeparatorDrawsItsLineInAMenuFlyout()
         {
-            using var basic = Host.AddStyles(StylesBuilder.BuildBasicStyles(Host.Services));
-            using var _ = Host.AddStyles(StylesBuilder.LoadStyles(Host.Services));
+            using var menuItems = Host.AddStyles(StylesBuilder.BuildMenuItemStyles(Host.Services));
+            using var _ = Host.AddStyles(StylesBuilder.LoadMenuFlyoutSeparatorStyles(Host.Services));
             var separator = new MenuFlyoutSeparator();
             var button = new Button { Content = "More", Flyout = new MenuFlyout { Items = { new MenuItem { Header = "Cut" }, separator, new MenuItem { Header = "Copy" } } } };
             var window = Host.Show(new StackPanel { Children = { button } });
@@ -204,9 +204,9 @@ namespace StylesLibrary.Tests
         [AvaloniaFact]
         public void RadioMenuItemChecksItselfAndUnchecksItsGroup()
         {
-            using var basic = Host.AddStyles(StylesBuilder.BuildBasicStyles(Host.Services));
+            using var menuItems = Host.AddStyles(StylesBuilder.BuildMenuItemStyles(Host.Services));
             var radioStyles = new Styles();
-            StylesBuilder.Populate3(Host.Services, radioStyles);
+            StylesBuilder.PopulateRadioMenuFlyoutItemStyles(Host.Services, radioStyles);
             using var _ = Host.AddStyles(radioStyles);
             var small = new RadioMenuFlyoutItem { Header = "Small", GroupName = "size", IsChecked = true };
             var large = new RadioMenuFlyoutItem { Header = "Large", GroupName = "size", InputGesture = new KeyGesture(Key.L, KeyModifiers.Control) };
