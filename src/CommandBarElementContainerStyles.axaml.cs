@@ -9,7 +9,7 @@ namespace CompiledAvaloniaXaml
             PopulateCommandBarElementContainerStyles(sp, rv);
             return rv;
         }
-        public static void PopulateCommandBarElementContainerStyles(global::System.IServiceProvider sp, global::Avalonia.Styling.Styles obj)
+        public static void PopulateCommandBarElementContainerStyles(global::System.IServiceProvider sp, global::Avalonia.Styling.Styles styles)
         {
             // OfType matches only this exact type, so subclasses of CommandBarElementContainer do
             // not get this style unless they are styled separately.
@@ -26,7 +26,7 @@ namespace CompiledAvaloniaXaml
                         // presenter flows back to the source.
                         [~global::Avalonia.Controls.Presenters.ContentPresenter.ContentProperty] = new global::Avalonia.Data.Binding { Path = @"Content", Mode = global::Avalonia.Data.BindingMode.OneWay, RelativeSource = new global::Avalonia.Data.RelativeSource(global::Avalonia.Data.RelativeSourceMode.TemplatedParent) }
                     })));
-            obj.Add(style);
+            styles.Add(style);
         }
         public static global::Avalonia.Styling.Styles BuildCommandBarElementContainerStyles(global::System.IServiceProvider sp)
         {

@@ -4,16 +4,16 @@ namespace CompiledAvaloniaXaml
     {
         public static global::Avalonia.Styling.Styles CreateFlyoutPresenterStyles(global::System.IServiceProvider sp)
         {
-            var item = new global::Avalonia.Styling.Styles();
-            PopulateFlyoutPresenterStyles(sp, item);
-            return item;
+            var styles = new global::Avalonia.Styling.Styles();
+            PopulateFlyoutPresenterStyles(sp, styles);
+            return styles;
         }
 
-        public static void PopulateFrameStyles(global::System.IServiceProvider sp, global::Avalonia.Styling.Styles obj)
+        public static void PopulateFrameStyles(global::System.IServiceProvider sp, global::Avalonia.Styling.Styles styles)
         {
             var context = new global::XamlIlContext.Context<global::Avalonia.Styling.Styles>(sp, new object[] { FrameStylesNamespaceInfo.Singleton }, "avares://FluentAvalonia/Styling/Controls/FrameStyles.axaml");
-            context.RootObject = obj;
-            context.IntermediateRoot = obj;
+            context.RootObject = styles;
+            context.IntermediateRoot = styles;
 
             var frameStyle = new global::Avalonia.Styling.Style
             {
@@ -37,33 +37,33 @@ namespace CompiledAvaloniaXaml
                     Content = global::Avalonia.Markup.Xaml.XamlIl.Runtime.XamlIlRuntimeHelpers.DeferredTransformationFactoryV2<global::Avalonia.Controls.Control>(FrameTemplateClosure.Build, context)
                 }
             });
-            obj.Add(frameStyle);
+            styles.Add(frameStyle);
         }
 
         public static global::Avalonia.Styling.Styles CreateFrameStyles(global::System.IServiceProvider sp)
         {
-            var item = new global::Avalonia.Styling.Styles();
-            PopulateFrameStyles(sp, item);
-            return item;
+            var styles = new global::Avalonia.Styling.Styles();
+            PopulateFrameStyles(sp, styles);
+            return styles;
         }
 
-        public static void PopulateGridViewStyles(global::System.IServiceProvider sp, global::Avalonia.Styling.Styles obj)
+        public static void PopulateGridViewStyles(global::System.IServiceProvider sp, global::Avalonia.Styling.Styles styles)
         {
         }
 
         public static global::Avalonia.Styling.Styles CreateGridViewStyles(global::System.IServiceProvider sp)
         {
-            var item = new global::Avalonia.Styling.Styles();
-            PopulateGridViewStyles(sp, item);
-            return item;
+            var styles = new global::Avalonia.Styling.Styles();
+            PopulateGridViewStyles(sp, styles);
+            return styles;
         }
 
-        public static void PopulateHyperlinkButtonStyles(global::System.IServiceProvider sp, global::Avalonia.Styling.Styles obj)
+        public static void PopulateHyperlinkButtonStyles(global::System.IServiceProvider sp, global::Avalonia.Styling.Styles styles)
         {
             var context = new global::XamlIlContext.Context<global::Avalonia.Styling.Styles>(sp, new object[] { HyperlinkButtonStylesNamespaceInfo.Singleton }, "avares://FluentAvalonia/Styling/Controls/HyperlinkButtonStyles.axaml");
-            context.RootObject = obj;
-            context.IntermediateRoot = obj;
-            context.PushParent(obj);
+            context.RootObject = styles;
+            context.IntermediateRoot = styles;
+            context.PushParent(styles);
 
             var buttonStyle = new global::Avalonia.Styling.Style
             {
@@ -134,17 +134,17 @@ namespace CompiledAvaloniaXaml
                 }
             });
             context.PopParent();
-            obj.Add(buttonStyle);
+            styles.Add(buttonStyle);
 
-            obj.Add(CreateContentPresenterStateStyle(":pointerover",
+            styles.Add(CreateContentPresenterStateStyle(":pointerover",
                 "HyperlinkButtonForegroundPointerOver",
                 "HyperlinkButtonBackgroundPointerOver",
                 "HyperlinkButtonBorderBrushPointerOver"));
-            obj.Add(CreateContentPresenterStateStyle(":pressed",
+            styles.Add(CreateContentPresenterStateStyle(":pressed",
                 "HyperlinkButtonForegroundPressed",
                 "HyperlinkButtonBackgroundPressed",
                 "HyperlinkButtonBorderBrushPressed"));
-            obj.Add(CreateContentPresenterStateStyle(":disabled",
+            styles.Add(CreateContentPresenterStateStyle(":disabled",
                 "HyperlinkButtonForegroundDisabled",
                 "HyperlinkButtonBackgroundDisabled",
                 "HyperlinkButtonBorderBrushDisabled"));
@@ -184,9 +184,9 @@ namespace CompiledAvaloniaXaml
 
         public static global::Avalonia.Styling.Styles CreateHyperlinkButtonStyles(global::System.IServiceProvider sp)
         {
-            var item = new global::Avalonia.Styling.Styles();
-            PopulateHyperlinkButtonStyles(sp, item);
-            return item;
+            var styles = new global::Avalonia.Styling.Styles();
+            PopulateHyperlinkButtonStyles(sp, styles);
+            return styles;
         }
     }
 }

@@ -3,18 +3,18 @@ namespace CompiledAvaloniaXaml
 {
     internal partial class StylesBuilder
     {
-        public static global::Avalonia.Styling.Styles CreateMenuItemStyles(global::System.IServiceProvider data)
+        public static global::Avalonia.Styling.Styles CreateMenuItemStyles(global::System.IServiceProvider serviceProvider)
         {
             global::Avalonia.Styling.Styles __root = new global::Avalonia.Styling.Styles();
             // The root is created here and filled by PopulateMenuItemStyles, so the same routine
             // can fill a Styles instance the caller already owns.
-            PopulateMenuItemStyles(data, __root);
+            PopulateMenuItemStyles(serviceProvider, __root);
             return __root;
         }
 
-        public static void PopulateUserControlStyle(global::System.IServiceProvider data, global::Avalonia.Styling.Style __root)
+        public static void PopulateUserControlStyle(global::System.IServiceProvider serviceProvider, global::Avalonia.Styling.Style __root)
         {
-            var __ctx = new XamlIlContext.Context<global::Avalonia.Styling.Style>(data, new object[] { UserControlStylesProvider.Singleton }, "avares://FluentAvalonia/Styling/BasicControls/UserControlStyles.axaml");
+            var __ctx = new XamlIlContext.Context<global::Avalonia.Styling.Style>(serviceProvider, new object[] { UserControlStylesProvider.Singleton }, "avares://FluentAvalonia/Styling/BasicControls/UserControlStyles.axaml");
             __ctx.RootObject = __root;
             __ctx.IntermediateRoot = __root;
             // Is matches UserControl and any type derived from it, while the OfType selectors in
@@ -25,16 +25,16 @@ namespace CompiledAvaloniaXaml
             __root.Setters.Add ( new global::Avalonia.Styling.Setter ( ) { Property = global::Avalonia.Controls.Primitives.TemplatedControl.TemplateProperty , Value = new global::Avalonia.Markup.Xaml.Templates.ControlTemplate ( ) { Content = global::Avalonia.Markup.Xaml.XamlIl.Runtime.XamlIlRuntimeHelpers.DeferredTransformationFactoryV2<global::Avalonia.Controls.Control> ( new global::System.Func<global::System.IServiceProvider, object> ( UserControlTemplateContent.Build ) , __ctx ) } } );
         }
 
-        public static global::Avalonia.Styling.Style CreateUserControlStyle(global::System.IServiceProvider data)
+        public static global::Avalonia.Styling.Style CreateUserControlStyle(global::System.IServiceProvider serviceProvider)
         {
             global::Avalonia.Styling.Style __root = new global::Avalonia.Styling.Style();
-            PopulateUserControlStyle(data, __root);
+            PopulateUserControlStyle(serviceProvider, __root);
             return __root;
         }
 
-        public static void PopulateWindowNotificationManagerStyles(global::System.IServiceProvider data, global::Avalonia.Styling.Styles __root)
+        public static void PopulateWindowNotificationManagerStyles(global::System.IServiceProvider serviceProvider, global::Avalonia.Styling.Styles __root)
         {
-            var __ctx = new XamlIlContext.Context<global::Avalonia.Styling.Styles>(data, new object[] { WindowNotificationManagerStylesProvider.Singleton }, "avares://FluentAvalonia/Styling/BasicControls/WindowNotificationManagerStyles.axaml");
+            var __ctx = new XamlIlContext.Context<global::Avalonia.Styling.Styles>(serviceProvider, new object[] { WindowNotificationManagerStylesProvider.Singleton }, "avares://FluentAvalonia/Styling/BasicControls/WindowNotificationManagerStyles.axaml");
             __ctx.RootObject = __root;
             __ctx.IntermediateRoot = __root;
             // Every PushParent in this method is matched by a PopParent, so the parent stack stays
@@ -116,16 +116,16 @@ namespace CompiledAvaloniaXaml
             __ctx.PopParent();
         }
 
-        public static global::Avalonia.Styling.Styles CreateWindowNotificationManagerStyles(global::System.IServiceProvider data)
+        public static global::Avalonia.Styling.Styles CreateWindowNotificationManagerStyles(global::System.IServiceProvider serviceProvider)
         {
             global::Avalonia.Styling.Styles __root = new global::Avalonia.Styling.Styles();
-            PopulateWindowNotificationManagerStyles(data, __root);
+            PopulateWindowNotificationManagerStyles(serviceProvider, __root);
             return __root;
         }
 
-        public static void PopulateWindowStyles(global::System.IServiceProvider data, global::Avalonia.Styling.Styles __root)
+        public static void PopulateWindowStyles(global::System.IServiceProvider serviceProvider, global::Avalonia.Styling.Styles __root)
         {
-            var __ctx = new XamlIlContext.Context<global::Avalonia.Styling.Styles>(data, new object[] { WindowStylesProvider.Singleton }, "avares://FluentAvalonia/Styling/BasicControls/WindowStyles.axaml");
+            var __ctx = new XamlIlContext.Context<global::Avalonia.Styling.Styles>(serviceProvider, new object[] { WindowStylesProvider.Singleton }, "avares://FluentAvalonia/Styling/BasicControls/WindowStyles.axaml");
             __ctx.RootObject = __root;
             __ctx.IntermediateRoot = __root;
             __ctx.PushParent(__root);
@@ -164,16 +164,16 @@ namespace CompiledAvaloniaXaml
             __ctx.PopParent();
         }
 
-        public static global::Avalonia.Styling.Styles CreateWindowStyles(global::System.IServiceProvider data)
+        public static global::Avalonia.Styling.Styles CreateWindowStyles(global::System.IServiceProvider serviceProvider)
         {
             global::Avalonia.Styling.Styles __root = new global::Avalonia.Styling.Styles();
-            PopulateWindowStyles(data, __root);
+            PopulateWindowStyles(serviceProvider, __root);
             return __root;
         }
 
-        public static void PopulateColorPickerButtonStyles(global::System.IServiceProvider data, global::Avalonia.Styling.Styles __root)
+        public static void PopulateColorPickerButtonStyles(global::System.IServiceProvider serviceProvider, global::Avalonia.Styling.Styles __root)
         {
-            var __ctx = new XamlIlContext.Context<global::Avalonia.Styling.Styles>(data, new object[] { ColorPickerButtonStylesProvider.Singleton }, "avares://FluentAvalonia/Styling/Controls/ColorPickerButtonStyles.axaml");
+            var __ctx = new XamlIlContext.Context<global::Avalonia.Styling.Styles>(serviceProvider, new object[] { ColorPickerButtonStylesProvider.Singleton }, "avares://FluentAvalonia/Styling/Controls/ColorPickerButtonStyles.axaml");
             __ctx.RootObject = __root;
             __ctx.IntermediateRoot = __root;
             __ctx.PushParent(__root);
@@ -216,10 +216,10 @@ namespace CompiledAvaloniaXaml
             __ctx.PopParent();
         }
 
-        public static global::Avalonia.Styling.Styles CreateColorPickerButtonStyles(global::System.IServiceProvider data)
+        public static global::Avalonia.Styling.Styles CreateColorPickerButtonStyles(global::System.IServiceProvider serviceProvider)
         {
             global::Avalonia.Styling.Styles __root = new global::Avalonia.Styling.Styles();
-            PopulateColorPickerButtonStyles(data, __root);
+            PopulateColorPickerButtonStyles(serviceProvider, __root);
             return __root;
         }
     }
