@@ -57,13 +57,13 @@ namespace CompiledAvaloniaXaml {
                     // A dynamic resource rather than a fixed value, so the font follows whatever
                     // ContentControlThemeFontFamily resolves to at run time and changes when the
                     // theme resources change.
-                    var sfont_size_0_a = new global::Avalonia.Markup.Xaml.MarkupExtensions.DynamicResourceExtension((global::System.Object)"ContentControlThemeFontFamily") {};
+                    var fontFamilyResource = new global::Avalonia.Markup.Xaml.MarkupExtensions.DynamicResourceExtension("ContentControlThemeFontFamily");
                     // The target property is set only for the duration of ProvideValue and cleared
                     // right after, so the next markup extension never sees a stale target.
                     context.ProvideTargetProperty = XamlIlHelpers.SetterValuePropertyInfo();
-                    var sfont_size_0 = sfont_size_0_a.ProvideValue(context);
+                    var fontFamily = fontFamilyResource.ProvideValue(context);
                     context.ProvideTargetProperty = (object)null;
-                    obj7.Value = sfont_size_0;
+                    obj7.Value = fontFamily;
                     context.PopParent();
                 }
                 Setter sici_setter_0 = (Avalonia.Styling.Setter)obj7;
@@ -78,11 +78,11 @@ namespace CompiledAvaloniaXaml {
                     );
                     // Resolves to the 20 added above unless a nearer resource dictionary defines
                     // the same key, in which case that value wins.
-                    var sfont_size_1_a = new global::Avalonia.Markup.Xaml.MarkupExtensions.DynamicResourceExtension((global::System.Object)"ListViewHeaderItemThemeFontSize") {};
+                    var fontSizeResource = new global::Avalonia.Markup.Xaml.MarkupExtensions.DynamicResourceExtension("ListViewHeaderItemThemeFontSize");
                     context.ProvideTargetProperty = XamlIlHelpers.SetterValuePropertyInfo();
-                    var sfont_size_1 = sfont_size_1_a.ProvideValue(context);
+                    var fontSize = fontSizeResource.ProvideValue(context);
                     context.ProvideTargetProperty = (object)null;
-                    obj9.Value = sfont_size_1;
+                    obj9.Value = fontSize;
                     context.PopParent();
                 }
                 Setter sici_setter_1 = (Avalonia.Styling.Setter)obj9;
@@ -95,11 +95,11 @@ namespace CompiledAvaloniaXaml {
                     context.PushParent(obj11);
                     obj11.Property = (global::Avalonia.Controls.Primitives.TemplatedControl.BackgroundProperty
                     );
-                    var sfont_size_2_a = new global::Avalonia.Markup.Xaml.MarkupExtensions.DynamicResourceExtension((global::System.Object)"ListViewHeaderItemBackground") {};
+                    var backgroundResource = new global::Avalonia.Markup.Xaml.MarkupExtensions.DynamicResourceExtension("ListViewHeaderItemBackground");
                     context.ProvideTargetProperty = XamlIlHelpers.SetterValuePropertyInfo();
-                    var sfont_size_2 = sfont_size_2_a.ProvideValue(context);
+                    var background = backgroundResource.ProvideValue(context);
                     context.ProvideTargetProperty = (object)null;
-                    obj11.Value = sfont_size_2;
+                    obj11.Value = background;
                     context.PopParent();
                 }
                 Setter sici_setter_2 = (Avalonia.Styling.Setter)obj11;
@@ -142,11 +142,11 @@ namespace CompiledAvaloniaXaml {
                     // Routed through the ListViewHeaderItemMinHeight resource so an app can
                     // override the 44-unit height without replacing this style.
                     obj13.Property = (global::Avalonia.Layout.Layoutable.MinHeightProperty);
-                    var sfont_size_3_a = new global::Avalonia.Markup.Xaml.MarkupExtensions.DynamicResourceExtension((global::System.Object)"ListViewHeaderItemMinHeight") {};
+                    var minHeightResource = new global::Avalonia.Markup.Xaml.MarkupExtensions.DynamicResourceExtension("ListViewHeaderItemMinHeight");
                     context.ProvideTargetProperty = XamlIlHelpers.SetterValuePropertyInfo();
-                    var sfont_size_3 = sfont_size_3_a.ProvideValue(context);
+                    var minHeight = minHeightResource.ProvideValue(context);
                     context.ProvideTargetProperty = (object)null;
-                    obj13.Value = sfont_size_3;
+                    obj13.Value = minHeight;
                     context.PopParent();
                 }
                 Setter sici_setter_3 = (Avalonia.Styling.Setter)obj13;
