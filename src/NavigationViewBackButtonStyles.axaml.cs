@@ -8,20 +8,20 @@ namespace CompiledAvaloniaXaml {
             context.RootObject = styles;
             context.IntermediateRoot = styles;
             context.PushParent(styles);
-            ((global::System.Collections.Generic.IDictionary<object, object>) styles.Resources).Add("NavigationBackButtonWidth", 40d);
-            ((global::System.Collections.Generic.IDictionary<object, object>) styles.Resources).Add("NavigationBackButtonHeight", 36d);
+            styles.Resources.Add("NavigationBackButtonWidth", 40d);
+            styles.Resources.Add("NavigationBackButtonHeight", 36d);
             // The keys these styles look up that the theme does not hold, in their light form.
-            ((global::System.Collections.Generic.IDictionary<object, object>) styles.Resources).Add("NavigationViewBackButtonBackground", global::Avalonia.Media.Brushes.Transparent);
-            ((global::System.Collections.Generic.IDictionary<object, object>) styles.Resources).Add("NavigationViewButtonBackgroundPointerOver", new global::Avalonia.Media.SolidColorBrush(global::Avalonia.Media.Color.Parse("#19000000")));
-            ((global::System.Collections.Generic.IDictionary<object, object>) styles.Resources).Add("NavigationViewButtonBackgroundPressed", new global::Avalonia.Media.SolidColorBrush(global::Avalonia.Media.Color.Parse("#33000000")));
-            ((global::System.Collections.Generic.IDictionary<object, object>) styles.Resources).Add("NavigationViewItemForeground", global::Avalonia.Media.Brushes.Black);
-            ((global::System.Collections.Generic.IDictionary<object, object>) styles.Resources).Add("NavigationViewButtonForegroundPointerOver", new global::Avalonia.Media.SolidColorBrush(global::Avalonia.Media.Color.Parse("#CC000000")));
-            ((global::System.Collections.Generic.IDictionary<object, object>) styles.Resources).Add("NavigationViewButtonForegroundPressed", new global::Avalonia.Media.SolidColorBrush(global::Avalonia.Media.Color.Parse("#99000000")));
-            ((global::System.Collections.Generic.IDictionary<object, object>) styles.Resources).Add("NavigationViewButtonForegroundDisabled", new global::Avalonia.Media.SolidColorBrush(global::Avalonia.Media.Color.Parse("#66000000")));
+            styles.Resources.Add("NavigationViewBackButtonBackground", global::Avalonia.Media.Brushes.Transparent);
+            styles.Resources.Add("NavigationViewButtonBackgroundPointerOver", new global::Avalonia.Media.SolidColorBrush(global::Avalonia.Media.Color.Parse("#19000000")));
+            styles.Resources.Add("NavigationViewButtonBackgroundPressed", new global::Avalonia.Media.SolidColorBrush(global::Avalonia.Media.Color.Parse("#33000000")));
+            styles.Resources.Add("NavigationViewItemForeground", global::Avalonia.Media.Brushes.Black);
+            styles.Resources.Add("NavigationViewButtonForegroundPointerOver", new global::Avalonia.Media.SolidColorBrush(global::Avalonia.Media.Color.Parse("#CC000000")));
+            styles.Resources.Add("NavigationViewButtonForegroundPressed", new global::Avalonia.Media.SolidColorBrush(global::Avalonia.Media.Color.Parse("#99000000")));
+            styles.Resources.Add("NavigationViewButtonForegroundDisabled", new global::Avalonia.Media.SolidColorBrush(global::Avalonia.Media.Color.Parse("#66000000")));
 
             global::Avalonia.Styling.Style normalStyle = new global::Avalonia.Styling.Style();
             context.PushParent(normalStyle);
-            normalStyle.Selector = global::Avalonia.Styling.Selectors.Class(global::Avalonia.Styling.Selectors.OfType((global::Avalonia.Styling.Selector) null, typeof(global::FluentAvalonia.UI.Controls.Button)), "NavigationBackButtonNormalStyle");
+            normalStyle.Selector = global::Avalonia.Styling.Selectors.Class(global::Avalonia.Styling.Selectors.OfType(null, typeof(global::FluentAvalonia.UI.Controls.Button)), "NavigationBackButtonNormalStyle");
 
             global::Avalonia.Styling.Setter backgroundSetter = new global::Avalonia.Styling.Setter();
             context.PushParent(backgroundSetter);
@@ -138,7 +138,7 @@ namespace CompiledAvaloniaXaml {
             // Hover background is set on the templated Border named "Root", not on the Button
             // itself, because the template draws its own surface. Renaming or retyping that Border
             // in the template stops this style from matching.
-            pointerOverRootStyle.Selector = global::Avalonia.Styling.Selectors.Name(global::Avalonia.Styling.Selectors.OfType(global::Avalonia.Styling.Selectors.Template(global::Avalonia.Styling.Selectors.Class(global::Avalonia.Styling.Selectors.Class(global::Avalonia.Styling.Selectors.OfType((global::Avalonia.Styling.Selector) null, typeof(global::FluentAvalonia.UI.Controls.Button)), "NavigationBackButtonNormalStyle"), ":pointerover")), typeof(global::Avalonia.Controls.Border)), "Root");
+            pointerOverRootStyle.Selector = global::Avalonia.Styling.Selectors.Name(global::Avalonia.Styling.Selectors.OfType(global::Avalonia.Styling.Selectors.Template(global::Avalonia.Styling.Selectors.Class(global::Avalonia.Styling.Selectors.Class(global::Avalonia.Styling.Selectors.OfType(null, typeof(global::FluentAvalonia.UI.Controls.Button)), "NavigationBackButtonNormalStyle"), ":pointerover")), typeof(global::Avalonia.Controls.Border)), "Root");
             global::Avalonia.Styling.Setter pointerOverBackgroundSetter = new global::Avalonia.Styling.Setter();
             context.PushParent(pointerOverBackgroundSetter);
             pointerOverBackgroundSetter.Property = global::Avalonia.Controls.Border.BackgroundProperty;
@@ -157,7 +157,7 @@ namespace CompiledAvaloniaXaml {
             // Hover foreground targets the FontIcon named "Content" inside the template and sets
             // IconElement.ForegroundProperty, so the glyph colour changes without touching the
             // Button's own Foreground.
-            pointerOverIconStyle.Selector = global::Avalonia.Styling.Selectors.Name(global::Avalonia.Styling.Selectors.OfType(global::Avalonia.Styling.Selectors.Template(global::Avalonia.Styling.Selectors.Class(global::Avalonia.Styling.Selectors.Class(global::Avalonia.Styling.Selectors.OfType((global::Avalonia.Styling.Selector) null, typeof(global::FluentAvalonia.UI.Controls.Button)), "NavigationBackButtonNormalStyle"), ":pointerover")), typeof(global::FluentAvalonia.UI.Controls.FontIcon)), "Content");
+            pointerOverIconStyle.Selector = global::Avalonia.Styling.Selectors.Name(global::Avalonia.Styling.Selectors.OfType(global::Avalonia.Styling.Selectors.Template(global::Avalonia.Styling.Selectors.Class(global::Avalonia.Styling.Selectors.Class(global::Avalonia.Styling.Selectors.OfType(null, typeof(global::FluentAvalonia.UI.Controls.Button)), "NavigationBackButtonNormalStyle"), ":pointerover")), typeof(global::FluentAvalonia.UI.Controls.FontIcon)), "Content");
             global::Avalonia.Styling.Setter pointerOverForegroundSetter = new global::Avalonia.Styling.Setter();
             context.PushParent(pointerOverForegroundSetter);
             pointerOverForegroundSetter.Property = global::FluentAvalonia.UI.Controls.IconElement.ForegroundProperty;
@@ -176,7 +176,7 @@ namespace CompiledAvaloniaXaml {
             // Pressed mirrors the hover pair on the same "Root" Border. In Avalonia, when two
             // styles match, the one added later wins, so pressed overrides hover while the pointer
             // is both over and pressed. Keep the pressed styles after the hover ones.
-            pressedRootStyle.Selector = global::Avalonia.Styling.Selectors.Name(global::Avalonia.Styling.Selectors.OfType(global::Avalonia.Styling.Selectors.Template(global::Avalonia.Styling.Selectors.Class(global::Avalonia.Styling.Selectors.Class(global::Avalonia.Styling.Selectors.OfType((global::Avalonia.Styling.Selector) null, typeof(global::FluentAvalonia.UI.Controls.Button)), "NavigationBackButtonNormalStyle"), ":pressed")), typeof(global::Avalonia.Controls.Border)), "Root");
+            pressedRootStyle.Selector = global::Avalonia.Styling.Selectors.Name(global::Avalonia.Styling.Selectors.OfType(global::Avalonia.Styling.Selectors.Template(global::Avalonia.Styling.Selectors.Class(global::Avalonia.Styling.Selectors.Class(global::Avalonia.Styling.Selectors.OfType(null, typeof(global::FluentAvalonia.UI.Controls.Button)), "NavigationBackButtonNormalStyle"), ":pressed")), typeof(global::Avalonia.Controls.Border)), "Root");
             global::Avalonia.Styling.Setter pressedBackgroundSetter = new global::Avalonia.Styling.Setter();
             context.PushParent(pressedBackgroundSetter);
             pressedBackgroundSetter.Property = global::Avalonia.Controls.Border.BackgroundProperty;
@@ -192,7 +192,7 @@ namespace CompiledAvaloniaXaml {
 
             global::Avalonia.Styling.Style pressedIconStyle = new global::Avalonia.Styling.Style();
             context.PushParent(pressedIconStyle);
-            pressedIconStyle.Selector = global::Avalonia.Styling.Selectors.Name(global::Avalonia.Styling.Selectors.OfType(global::Avalonia.Styling.Selectors.Template(global::Avalonia.Styling.Selectors.Class(global::Avalonia.Styling.Selectors.Class(global::Avalonia.Styling.Selectors.OfType((global::Avalonia.Styling.Selector) null, typeof(global::FluentAvalonia.UI.Controls.Button)), "NavigationBackButtonNormalStyle"), ":pressed")), typeof(global::FluentAvalonia.UI.Controls.FontIcon)), "Content");
+            pressedIconStyle.Selector = global::Avalonia.Styling.Selectors.Name(global::Avalonia.Styling.Selectors.OfType(global::Avalonia.Styling.Selectors.Template(global::Avalonia.Styling.Selectors.Class(global::Avalonia.Styling.Selectors.Class(global::Avalonia.Styling.Selectors.OfType(null, typeof(global::FluentAvalonia.UI.Controls.Button)), "NavigationBackButtonNormalStyle"), ":pressed")), typeof(global::FluentAvalonia.UI.Controls.FontIcon)), "Content");
             global::Avalonia.Styling.Setter pressedForegroundSetter = new global::Avalonia.Styling.Setter();
             context.PushParent(pressedForegroundSetter);
             pressedForegroundSetter.Property = global::FluentAvalonia.UI.Controls.IconElement.ForegroundProperty;
@@ -210,7 +210,7 @@ namespace CompiledAvaloniaXaml {
             context.PushParent(disabledIconStyle);
             // Only the icon colour changes when the control is disabled. No style here changes the
             // Border background for that state, so the background stays at its normal value.
-            disabledIconStyle.Selector = global::Avalonia.Styling.Selectors.Name(global::Avalonia.Styling.Selectors.OfType(global::Avalonia.Styling.Selectors.Template(global::Avalonia.Styling.Selectors.Class(global::Avalonia.Styling.Selectors.Class(global::Avalonia.Styling.Selectors.OfType((global::Avalonia.Styling.Selector) null, typeof(global::FluentAvalonia.UI.Controls.Button)), "NavigationBackButtonNormalStyle"), ":disabled")), typeof(global::FluentAvalonia.UI.Controls.FontIcon)), "Content");
+            disabledIconStyle.Selector = global::Avalonia.Styling.Selectors.Name(global::Avalonia.Styling.Selectors.OfType(global::Avalonia.Styling.Selectors.Template(global::Avalonia.Styling.Selectors.Class(global::Avalonia.Styling.Selectors.Class(global::Avalonia.Styling.Selectors.OfType(null, typeof(global::FluentAvalonia.UI.Controls.Button)), "NavigationBackButtonNormalStyle"), ":disabled")), typeof(global::FluentAvalonia.UI.Controls.FontIcon)), "Content");
             global::Avalonia.Styling.Setter disabledForegroundSetter = new global::Avalonia.Styling.Setter();
             context.PushParent(disabledForegroundSetter);
             disabledForegroundSetter.Property = global::FluentAvalonia.UI.Controls.IconElement.ForegroundProperty;
@@ -228,7 +228,7 @@ namespace CompiledAvaloniaXaml {
             // SmallStyle needs both classes, so it changes only buttons that already use the
             // normal look. It is added last so its margin (4,2,0,2) replaces the normal 4,2,4,2
             // and removes only the right gap.
-            smallStyle.Selector = global::Avalonia.Styling.Selectors.Class(global::Avalonia.Styling.Selectors.Class(global::Avalonia.Styling.Selectors.OfType((global::Avalonia.Styling.Selector) null, typeof(global::FluentAvalonia.UI.Controls.Button)), "NavigationBackButtonNormalStyle"), "SmallStyle");
+            smallStyle.Selector = global::Avalonia.Styling.Selectors.Class(global::Avalonia.Styling.Selectors.Class(global::Avalonia.Styling.Selectors.OfType(null, typeof(global::FluentAvalonia.UI.Controls.Button)), "NavigationBackButtonNormalStyle"), "SmallStyle");
             global::Avalonia.Styling.Setter smallMarginSetter = new global::Avalonia.Styling.Setter();
             smallMarginSetter.Property = global::Avalonia.Layout.Layoutable.MarginProperty;
             smallMarginSetter.Value = new global::Avalonia.Thickness(4d, 2d, 0d, 2d);
@@ -253,7 +253,7 @@ namespace CompiledAvaloniaXaml {
         /// </summary>
         public static global::Avalonia.Styling.Styles CreateNormalStyles(global::System.IServiceProvider serviceProvider) {
             global::Avalonia.Styling.Styles styles = new global::Avalonia.Styling.Styles();
-            CompiledAvaloniaXaml.StylesBuilder.PopulateNavigationViewBackButtonStyles(serviceProvider, styles);
+            PopulateNavigationViewBackButtonStyles(serviceProvider, styles);
             return styles;
         }
         /// <summary>
@@ -262,7 +262,7 @@ namespace CompiledAvaloniaXaml {
         /// </summary>
         public static global::Avalonia.Styling.Styles CreateHoverStyles(global::System.IServiceProvider serviceProvider) {
             global::Avalonia.Styling.Styles styles = new global::Avalonia.Styling.Styles();
-            CompiledAvaloniaXaml.StylesBuilder.PopulateNavigationViewBackButtonStyles(serviceProvider, styles);
+            PopulateNavigationViewBackButtonStyles(serviceProvider, styles);
             return styles;
         }
         /// <summary>
@@ -271,7 +271,7 @@ namespace CompiledAvaloniaXaml {
         /// </summary>
         public static global::Avalonia.Styling.Styles CreatePressedStyles(global::System.IServiceProvider serviceProvider) {
             global::Avalonia.Styling.Styles styles = new global::Avalonia.Styling.Styles();
-            CompiledAvaloniaXaml.StylesBuilder.PopulateNavigationViewBackButtonStyles(serviceProvider, styles);
+            PopulateNavigationViewBackButtonStyles(serviceProvider, styles);
             return styles;
         }
         /// <summary>
@@ -280,7 +280,7 @@ namespace CompiledAvaloniaXaml {
         /// </summary>
         public static global::Avalonia.Styling.Styles CreateDisabledStyles(global::System.IServiceProvider serviceProvider) {
             global::Avalonia.Styling.Styles styles = new global::Avalonia.Styling.Styles();
-            CompiledAvaloniaXaml.StylesBuilder.PopulateNavigationViewBackButtonStyles(serviceProvider, styles);
+            PopulateNavigationViewBackButtonStyles(serviceProvider, styles);
             return styles;
         }
     }
